@@ -1,0 +1,150 @@
+using System;
+using System.Windows.Forms;
+
+namespace PELNEVIK.Libs.Core.UI
+{
+    public class BindingHelper
+    {
+        public static Binding SetUpBinding(Control ctr, BindingSource source, String propertyName, String dataMember, DataType type)
+        {
+            Binding binding = ctr.DataBindings.Add(propertyName, source, dataMember, true, DataSourceUpdateMode.OnValidation);
+            switch (type)
+            {
+                case DataType.Integer:
+                    binding.Parse += ParseValueToInteger;
+                    break;
+                case DataType.String:
+                    binding.Parse += ParseValueToString;
+                    break;
+                case DataType.Date:
+                    binding.Parse += ParseValueToDate;
+                    binding.Format += BindDateToControl;
+                    break;
+                case DataType.Byte:
+                    binding.Parse += ParseValueToByte;
+                    binding.Format += BindByteToControl;
+                    break;
+            }
+            return binding;
+        }
+
+        public static Binding SetUpBinding(Control ctr, BindingSource source, String propertyName, String dataMember, DataType dataType, ConvertEventHandler format = null, ConvertEventHandler parse = null)
+        {
+            Binding binding = SetUpBinding(ctr, source, propertyName, dataMember, dataType);
+            if (format != null)
+            {
+                binding.Format += format;
+            }
+            if (parse != null)
+            {
+                binding.Parse += parse;
+            }
+            return binding;
+        }
+
+        private static void ParseValueToByte(object sender, ConvertEventArgs e)
+        {
+            try
+            {
+                if (e.Value.GetType() == typeof(bool))
+                    return;
+                e.Value = byte.Parse(e.Value.ToString());
+            }
+            catch
+            {
+                if (e.DesiredType.Name == "Nullable`1")
+                    e.Value = null;
+                else
+                    e.Value = (byte)0;
+            }
+        }
+
+        private static void ParseValueToString(object sender, ConvertEventArgs e)
+        {
+            e.Value = e.Value ?? String.Empty;
+        }
+
+        private static void ParseValueToInteger(object sender, ConvertEventArgs e)
+        {
+            try
+            {
+                e.Value = Int32.Parse(e.Value.ToString());
+            }
+            catch
+            {
+                if (e.DesiredType.Name == "Nullable`1")
+                    e.Value = null;
+                else
+                    e.Value = 0;
+            }
+        }
+
+        private static void ParseValueToDate(object sender, ConvertEventArgs e)
+        {
+            //* Trong trường hợp không binding được dữ liệu DateTimePicker thì sẽ không thực hiện
+            System.Windows.Forms.DateTimePicker dtp = ((System.Windows.Forms.Binding)sender).Control as System.Windows.Forms.DateTimePicker;
+            if (dtp == null) return;
+            //* Nếu đang Checked thì lấy giá trị của màn hình
+            if (dtp.Checked)
+            {
+                e.Value = DateTime.Parse(e.Value.ToString());
+                return;
+            }
+
+            dtp.Checked = false;
+            e.Value = e.DesiredType.Name == "Nullable`1" ? (DateTime?)null : DateTime.MinValue;
+        }
+
+        private static void BindDateToControl(object sender, ConvertEventArgs e)
+        {
+            //* Trong trường hợp không binding được dữ liệu DateTimePicker thì sẽ không thực hiện
+            System.Windows.Forms.DateTimePicker dtp = ((System.Windows.Forms.Binding)sender).Control as System.Windows.Forms.DateTimePicker;
+            if (dtp == null) return;
+
+            //* Nếu giá trị null hoặc bằng giá trị MinValue hoặc MaxValue thì ShowCheckbox và set giá trị ngày hiện tại cho dtp.
+            if (e.Value == null || (DateTime)e.Value == DateTime.MinValue || (DateTime)e.Value == DateTime.MaxValue)
+            {
+                dtp.ShowCheckBox = true;
+                dtp.Checked = false;
+                e.Value = dtp.Value;
+                return;
+            }
+            dtp.ShowCheckBox = true;
+            dtp.Checked = true;
+        }
+
+        private static void BindByteToControl(object sender, ConvertEventArgs e)
+        {
+            if (((Binding)sender).Control is CheckBox)
+            {
+                CheckBox chk = (CheckBox)((Binding)sender).Control;
+                if (e.Value != null && e.Value.ToString() == "1")
+                    chk.Checked = true;
+                else
+                    chk.Checked = false;
+            }
+            if (((Binding)sender).Control is C1.Win.C1List.C1Combo)
+            {
+                var cbo = ((Binding)sender).Control as C1.Win.C1List.C1Combo;
+                if (e.Value != null)
+                    cbo.SelectedValue = e.Value;
+                else
+                {
+                    cbo.ClearSelected();
+                    cbo.ResetText();
+                }
+            }
+        }
+        
+        public enum DataType
+        {
+            String,
+            Date,
+            Integer,
+            Decimal,
+            Boolean,
+            Byte,
+            Auto = 255
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace PELNEVIK.SMS.Console.Presenter.Document.File.Interface
+{
+    internal interface IGSMSDOCSFILE023View : IGSMSDOCSFILE000View
+    {
+        string Vessel1 { get; set; }
+        string Vessel2 { get; set; }
+        string FavOrigin { set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace PELNEVIK.SMS.Console.Presenter.Reports.Interface
+{
+    internal enum FreightType
+    {
+        Normal,
+        Summary
+    }
+}

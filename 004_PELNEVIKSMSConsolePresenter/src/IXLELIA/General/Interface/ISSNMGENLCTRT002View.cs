@@ -1,0 +1,18 @@
+using System;
+using PELNEVIK.SMS.Entity.IXLELIA;
+using PELNEVIK.SMS.Console.Presenter.General;
+
+
+namespace PELNEVIK.SMS.Console.Presenter.IXLELIA.General.Interface
+{
+    internal interface ISSNMGENLCTRT002View
+    {
+        SContType WorkingContType { get; set; }
+
+        bool IsCreateNew { get; set; }
+
+        bool DataChanged { get; set; }
+
+        string Note { get; set; }
+    }
+}

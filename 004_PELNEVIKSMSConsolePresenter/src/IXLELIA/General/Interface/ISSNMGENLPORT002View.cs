@@ -1,0 +1,18 @@
+using System;
+using PELNEVIK.SMS.Entity.IXLELIA;
+using PELNEVIK.SMS.Console.Presenter.General;
+
+
+namespace PELNEVIK.SMS.Console.Presenter.IXLELIA.General.Interface
+{
+    internal interface ISSNMGENLPORT002View
+    {
+        SPortCity WorkingPortCity { get; set; }
+
+        bool IsCreateNew { get; set; }
+
+        bool DataChanged { get; set; }
+
+        string PortDetail { get; set; }
+    }
+}

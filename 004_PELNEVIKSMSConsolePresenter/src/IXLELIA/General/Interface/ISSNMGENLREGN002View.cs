@@ -1,0 +1,16 @@
+using System;
+using PELNEVIK.SMS.Entity.IXLELIA;
+using PELNEVIK.SMS.Console.Presenter.General;
+
+
+namespace PELNEVIK.SMS.Console.Presenter.IXLELIA.General.Interface
+{
+    internal interface ISSNMGENLREGN002View
+    {
+        SRegion WorkingRegion { get; set; }
+
+        bool IsCreateNew { get; set; }
+
+        bool DataChanged { get; set; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using PELNEVIK.SMS.Entity.IXLELIA;
+using PELNEVIK.SMS.Console.Presenter.General;
+
+namespace PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment.Interface
+{
+    internal interface ISSNMEMAILOBJECTDETAIL
+    {
+        EmailObject WorkingEmailObject { get; set; }
+
+        bool DataChanged { get; set; }
+
+        bool IsCreateNew { get; set; }
+
+        byte? EmailType { get; set; }
+
+        string Properties { get; set; }
+    }
+}

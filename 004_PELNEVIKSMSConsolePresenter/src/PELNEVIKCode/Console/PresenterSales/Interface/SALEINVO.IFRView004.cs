@@ -1,0 +1,10 @@
+using System;
+using PELNEVIK.SMS.Console.Model.GSMS.Enums;
+
+namespace PELNEVIK.SMS.Console.Presenter.Sales.Interface
+{
+    interface IGSMSSALEINVO004View
+    {
+        PELNEVIK.SMS.Entity.GSMS.Invoice WorkingInvoice { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+using PELNEVIK.SMS.Entity.GSMS;
+
+namespace PELNEVIK.SMS.Console.Presenter.Sales.Interface
+{
+    interface IGSMSSALEQUOT007View
+    {
+        IGSMSSALEQUOT009View OtherFreightChargeView { get; }
+        IGSMSSALEQUOT004View LocalOverSeaChargeView { get; }
+        IGSMSSALEQUOT005View ProfitShareRefundView { get; }
+        IGSMSSALEQUOT013View Options { get; }
+        Quote WorkingQuote { get; set; }
+        List<QuoteDetail> WorkingQuoteDetailList { get; set; }
+        string FormType { get; set; }
+        RunningNumber CurrentRunningNumber { get; set; }
+    }
+}

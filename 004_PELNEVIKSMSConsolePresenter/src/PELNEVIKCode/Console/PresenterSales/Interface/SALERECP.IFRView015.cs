@@ -1,0 +1,10 @@
+using PELNEVIK.SMS.Entity.GSMS;
+using PELNEVIK.SMS.Console.Presenter.Sales.Model;
+
+namespace PELNEVIK.SMS.Console.Presenter.Sales.Interface
+{
+    interface IGSMSSALERECP015View
+    {
+        object WorkingBook { get; set; }
+    }
+}

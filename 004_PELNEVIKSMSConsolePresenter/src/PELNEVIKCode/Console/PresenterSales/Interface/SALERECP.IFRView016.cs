@@ -1,0 +1,9 @@
+using PELNEVIK.SMS.Console.Presenter.Sales.Model;
+
+namespace PELNEVIK.SMS.Console.Presenter.Sales.Interface
+{
+    interface IGSMSSALERECP016View
+    {
+        object WorkingBook { get; set; }
+    }
+}

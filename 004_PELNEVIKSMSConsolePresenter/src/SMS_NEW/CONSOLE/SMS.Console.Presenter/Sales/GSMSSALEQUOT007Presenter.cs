@@ -1,0 +1,112 @@
+using PELNEVIK.SMS.Console.Base;
+using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
+using PELNEVIK.SMS.Entity;
+using PELNEVIK.SMS.Entity.Common;
+using PELNEVIK.SMS.Entity.GSMS;
+using PELNEVIK.SMS.Entity.IXLELIA;
+using PELNEVIK.SMS.Services.GateWay.Schema;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+namespace PELNEVIK.SMS.Console.Presenter.Sales
+{
+    class GSMSSALEQUOT007Presenter
+    {
+        private IGSMSSALEQUOT007View _View;
+
+        public GSMSSALEQUOT007Presenter(IGSMSSALEQUOT007View view)
+        {
+            this._View = view;
+        }
+
+        public PortCity GetPortByCode(string portCode)
+        {
+            using (ChannelManager<IGeneralService> channelManager = new ChannelManager<IGeneralService>())
+            {
+                IGeneralService _channel = channelManager.CreateGeneralChannel();
+                return JsonConvert.DeserializeObject<PortCity>(_channel.PortCity_GetByPortCode(portCode));
+            }
+        }
+        public List<PELNEVIK.SMS.Entity.GSMS.Contact> GetContactListByCode(string contactCode)
+        {
+            using (ChannelManager<IGeneralService> channelManager = new ChannelManager<IGeneralService>())
+            {
+                IGeneralService _channel = channelManager.CreateGeneralChannel();
+                return JsonConvert.DeserializeObject<List<PELNEVIK.SMS.Entity.GSMS.Contact>>(_channel.Contact_GetContactListByCode(contactCode));
+            }
+        }
+
+        public Quote UpdateOptionsQuote()
+        {
+            using (ChannelManager<IDocumentService> channelManager = new ChannelManager<IDocumentService>())
+            {
+                IDocumentService _channel = channelManager.CreateGeneralChannel();
+                return _channel.Quote_UpdateOptionsQuote(this._View.WorkingQuote);
+            }
+        }
+
+        public Quote SaveData()
+        {
+            using (ChannelManager<IDocumentService> channelManager = new ChannelManager<IDocumentService>())
+            {
+                IDocumentService _channel = channelManager.CreateGeneralChannel();
+                if (this._View.WorkingQuote.ID == Guid.Empty)
+                {
+                    if (this._View.WorkingQuote.ExpDate < DateTime.Now)
+                    {
+                        _View.WorkingQuote.QuoteStatus = (byte)Quotation_Status.Expire;
+                    }
+                    else
+                    {
+                        _View.WorkingQuote.QuoteStatus = (byte)Quotation_Status.Pending;
+                    }
+                    return _channel.Quote_CreateNew(this._View.CurrentRunningNumber, this._View.WorkingQuote);
+                }
+                else
+                {
+                    if (this._View.WorkingQuote.ExpDate < DateTime.Now)
+                    {
+                        _View.WorkingQuote.QuoteStatus = (byte)Quotation_Status.Expire;
+                    }
+                    return _channel.Quote_Update(this._View.WorkingQuote, this._View.WorkingQuoteDetailList);
+                }
+            }
+        }
+
+        public void DeleteQuote()
+        {
+            using (ChannelManager<IDocumentService> channelManager = new ChannelManager<IDocumentService>())
+            {
+                IDocumentService _channel = channelManager.CreateGeneralChannel();
+                _channel.Quote_DeleteQuote(new List<Guid> { this._View.WorkingQuote.ID });
+            }
+        }
+
+        public Tuple<Quote, List<QuoteDetail>, List<QuoteDetailLevel>> GetByQuoteId(Guid quoteId)
+        {
+            using (ChannelManager<IDocumentService> channelManager = new ChannelManager<IDocumentService>())
+            {
+                IDocumentService _channel = channelManager.CreateGeneralChannel();
+                return _channel.Quote_GetByQuoteId(quoteId);
+            }
+        }
+
+        public Quote ApproveOrUnapproveQuote()
+        {
+            using (ChannelManager<IDocumentService> channelManager = new ChannelManager<IDocumentService>())
+            {
+                IDocumentService _channel = channelManager.CreateGeneralChannel();
+                return _channel.Quote_ApproveOrUnapproveQuote(this._View.WorkingQuote);
+            }
+        }
+
+        internal bool CheckDuplicateForDocCode()
+        {
+            using (ChannelManager<IDocumentService> channelManager = new ChannelManager<IDocumentService>())
+            {
+                IDocumentService _channel = channelManager.CreateGeneralChannel();
+                return _channel.Quote_CheckDuplicate(this._View.WorkingQuote.ID, this._View.WorkingQuote.QuoteNo, this._View.WorkingQuote.DateCreate);
+            }
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace PELNEVIK.SMS.Console.Presenter.Sales
+{
+    internal class GSMSLOCATION000Presenter
+    {
+    }
+}

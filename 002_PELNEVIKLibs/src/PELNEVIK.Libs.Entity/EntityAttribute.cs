@@ -20,6 +20,10 @@ namespace PELNEVIK.Libs.Entity
             this.Name = name;
         }
 
+        public KeywordAttribute(string name) : this(name, KeyOperator.Equal)
+        {
+        }
+
         public KeywordAttribute(KeyOperator @operator)
         {
             this.Operator = @operator;

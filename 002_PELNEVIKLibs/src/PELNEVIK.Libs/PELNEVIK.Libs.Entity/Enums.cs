@@ -11,7 +11,24 @@ namespace PELNEVIK.Libs.Entity.Enums
         Like,
         LessThanOrEqual,
         GreaterThanOrEqual,
-        NotEqual
+        NotEqual,
+        LIKE = Like,
+        EQUAL = Equal,
+        Equals = Equal,
+        Lide = Like,
+        Contains = Like,
+        Contain = Like,
+        StartWith,
+        GreaterEqual = GreaterThanOrEqual,
+        GREATEREQUAL = GreaterThanOrEqual,
+        GreaterThanEqual = GreaterThanOrEqual,
+        MoreThanEqual = GreaterThanOrEqual,
+        GreatThanOrEqual = GreaterThanOrEqual,
+        GreaterOrEqual = GreaterThanOrEqual,
+        LESSEREQUAL = LessThanOrEqual,
+        LessOrEqualThan = LessThanOrEqual,
+        LessThanEqual = LessThanOrEqual,
+        SmallerOrEqual = LessThanOrEqual
     }
     [Flags]
     public enum NotifyButton
@@ -19,6 +36,7 @@ namespace PELNEVIK.Libs.Entity.Enums
         Yes = 1,
         No = 2,
         Ok = 4,
+        OK = Ok,
         Cancel = 8,
         Error = 16,
         Detail = 32
@@ -28,14 +46,17 @@ namespace PELNEVIK.Libs.Entity.Enums
         Yes = 1,
         No = 2,
         Ok = 3,
-        Cancel = 4
+        Cancel = 4,
+        OK = Ok,
+        Accept = Ok
     }
     public enum NotifyType
     {
         Info = 1,
         Exception = 2,
         Warning = 3,
-        Question = 4
+        Question = 4,
+        Error = Exception
     }
     public enum UpdateStep
     {

@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using PELNEVIK.Libs.Entity;
+using Renci.SshNet;
+
+namespace PELNEVIK.Libs.Core.Common.Networking
+{
+    /// <summary>
+    /// Works on the files of an SFTP server (SSH.NET)
+    /// </summary>
+    public class SFtpProvider : IDisposable
+    {
+        private SftpClient _Client;
+
+        /// <summary>
+        /// Sets the server and the account. Without a private key the pass phrase is the password; the private key
+        /// is a key file path or the key text. The Chilkat unlock code is not used.
+        /// </summary>
+        public void SetupEnviroment(string host, int port, string userName, string passPhrase, string privateKey, string chilkatUnlockCode)
+        {
+            Dispose();
+            if (string.IsNullOrEmpty(privateKey))
+            {
+                _Client = new SftpClient(host, port, userName, passPhrase);
+            }
+            else
+            {
+                var keyFile = File.Exists(privateKey) ? new PrivateKeyFile(privateKey, passPhrase)
+                    : new PrivateKeyFile(new MemoryStream(Encoding.ASCII.GetBytes(privateKey)), passPhrase);
+                _Client = new SftpClient(host, port, userName, keyFile);
+            }
+        }
+
+        private SftpClient Client
+        {
+            get
+            {
+                if (_Client == null)
+                    throw new InvalidOperationException("SetupEnviroment must be called first.");
+                if (!_Client.IsConnected)
+                    _Client.Connect();
+                return _Client;
+            }
+        }
+
+        public void UploadFileByName(string remotePath, string localPath)
+        {
+            using (var stream = File.OpenRead(localPath))
+            {
+                Client.UploadFile(stream, remotePath, true);
+            }
+        }
+
+        public void DownloadFileByName(string remotePath, string localPath)
+        {
+            using (var stream = File.Create(localPath))
+            {
+                Client.DownloadFile(remotePath, stream);
+            }
+        }
+
+        public bool IsFileExisted(string filePath)
+        {
+            return Client.Exists(filePath) && !Client.GetAttributes(filePath).IsDirectory;
+        }
+
+        public bool IsDirectoryExist(string folderPath)
+        {
+            return Client.Exists(folderPath) && Client.GetAttributes(folderPath).IsDirectory;
+        }
+
+        public void RemoveFile(string filePath)
+        {
+            Client.DeleteFile(filePath);
+        }
+
+        public void RemoveDirectory(string folderPath)
+        {
+            Client.DeleteDirectory(folderPath);
+        }
+
+        public void CreateDirectory(string folderPath)
+        {
+            Client.CreateDirectory(folderPath);
+        }
+
+        public void RenameFileOrDirectory(string oldPath, string newPath)
+        {
+            Client.RenameFile(oldPath, newPath);
+        }
+
+        /// <summary>
+        /// Lists the folders and files of a folder (without "." and ".."), folders first
+        /// </summary>
+        public List<CustomFile> GetFilesList(string directory)
+        {
+            return Client.ListDirectory(directory)
+                .Where(f => f.Name != "." && f.Name != "..")
+                .OrderBy(f => !f.IsDirectory).ThenBy(f => f.Name)
+                .Select(f => new CustomFile
+                {
+                    FileName = f.Name,
+                    FilePath = f.FullName,
+                    CurrentDirectory = directory,
+                    IsDirectory = f.IsDirectory,
+                    FileSize = f.IsDirectory ? 0 : f.Length,
+                    CreateTime = f.LastWriteTime,
+                    LastAccessTime = f.LastAccessTime
+                }).ToList();
+        }
+
+        public void Dispose()
+        {
+            if (_Client == null)
+                return;
+            if (_Client.IsConnected)
+                _Client.Disconnect();
+            _Client.Dispose();
+            _Client = null;
+        }
+    }
+}

@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Threading;
 using PELNEVIK.Libs.Core.Common.Sercurity;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.SMS.Console.Presenter.Common;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using System.Data;
 using PELNEVIK.Libs.Core.Common.Resource;

@@ -19,7 +19,10 @@ namespace PELNEVIK.Libs.Core.UI
         {
             FieldSet,           
             Underline,          
-            Horizontal
+            Horizontal,
+            Header = Horizontal,
+            Normal,
+            Flat
         }
 
         public enum ExTextAlign

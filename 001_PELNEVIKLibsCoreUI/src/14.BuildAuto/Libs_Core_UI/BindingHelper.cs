@@ -3,9 +3,9 @@ using System.Windows.Forms;
 
 namespace PELNEVIK.Libs.Core.UI
 {
-    public class BindingHelper
+    public static class BindingHelper
     {
-        public static Binding SetUpBinding(Control ctr, BindingSource source, String propertyName, String dataMember, DataType type)
+        public static Binding SetUpBinding(this Control ctr, BindingSource source, String propertyName, String dataMember, DataType type = DataType.Auto)
         {
             Binding binding = ctr.DataBindings.Add(propertyName, source, dataMember, true, DataSourceUpdateMode.OnValidation);
             switch (type)
@@ -28,7 +28,7 @@ namespace PELNEVIK.Libs.Core.UI
             return binding;
         }
 
-        public static Binding SetUpBinding(Control ctr, BindingSource source, String propertyName, String dataMember, DataType dataType, ConvertEventHandler format = null, ConvertEventHandler parse = null)
+        public static Binding SetUpBinding(this Control ctr, BindingSource source, String propertyName, String dataMember, DataType dataType, ConvertEventHandler format = null, ConvertEventHandler parse = null)
         {
             Binding binding = SetUpBinding(ctr, source, propertyName, dataMember, dataType);
             if (format != null)
@@ -144,7 +144,9 @@ namespace PELNEVIK.Libs.Core.UI
             Decimal,
             Boolean,
             Byte,
-            Auto = 255
+            Auto = 255,
+            StringType = String, Text = String, Int = Integer, Numeric = Decimal, Bool = Boolean, ByteType = Byte,
+            Unknown = Auto, NotKnow = Auto, NotDataType = Auto, NotNullable = Auto, NotNull = Auto, GuidType = Auto, Guid = Auto, Enum = Auto, AllChars = Auto, All = Auto
         }
     }
 }

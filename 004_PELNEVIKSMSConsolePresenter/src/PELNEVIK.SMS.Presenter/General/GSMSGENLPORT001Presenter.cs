@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.Libs.Entity.Contracts;
 using PELNEVIK.SMS.Console.Presenter.General.Interface;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;

@@ -106,7 +106,7 @@ namespace PELNEVIK.SMS.Console.Presenter.General
 
         private void CheckDataBeforeSearch()
         {
-            this._PreviousFilter = Helper.UtilityHelper.MakeFilter(this._View);
+            this._PreviousFilter = UtilityHelper.MakeFilter(this._View);
             if (this._PreviousFilter.Count + CountSearchCondition() > 11)
                 throw new PelnevikException(new TransactionError()
                 {

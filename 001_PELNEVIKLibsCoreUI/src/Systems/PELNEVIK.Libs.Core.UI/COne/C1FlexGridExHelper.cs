@@ -16,6 +16,7 @@ using C1.Win.C1Input;
 using System.Drawing;
 using System.Threading;
 using PELNEVIK.Libs.Core.Common.Resource;
+using BorderStyleEnum = C1.Win.C1FlexGrid.Util.BaseControls.BorderStyleEnum;
 
 namespace PELNEVIK.Libs.Core.UI.COne
 {
@@ -770,6 +771,7 @@ namespace PELNEVIK.Libs.Core.UI.COne
 
         private static string ResolveFilePath(string filePath)
         {
+            filePath = filePath.Replace('\\', Path.DirectorySeparatorChar);
             if (File.Exists(filePath))
             {
                 return Path.GetFullPath(filePath);

@@ -9,9 +9,9 @@ using PELNEVIK.Libs.Core.Common;
 
 namespace PELNEVIK.Libs.Core.UI.COne
 {
-    public class C1ComboExHelper
+    public static class C1ComboExHelper
     {
-        public static void FormatAutoCompleteCombo(C1Combo c1Combo)
+        public static void FormatAutoCompleteCombo(this C1Combo c1Combo)
         {
             c1Combo.MaxDropDownItems = 12;
             c1Combo.DefColWidth = 120;
@@ -27,7 +27,7 @@ namespace PELNEVIK.Libs.Core.UI.COne
             c1Combo.Disposed += OnC1ComboDisposed;
         }
 
-        public static void BindingDataToCombo(C1Combo c1Combo, string displayMember,
+        public static void BindingDataToCombo(this C1Combo c1Combo, string displayMember,
             string valueMember, Dictionary<string, string> displayColumnsList, object dataSource)
         {
             c1Combo.DisplayMember = displayMember;

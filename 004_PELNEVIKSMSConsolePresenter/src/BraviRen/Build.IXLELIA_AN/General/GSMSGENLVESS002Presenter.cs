@@ -5,9 +5,7 @@ using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Console.Presenter.General.Interface;
 using PELNEVIK.SMS.Entity.Common;
-using PELNEVIK.SMS.Entity.Common.SessionEntity;
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.SMS.Entity.GSMS.FilterEntity;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;
 

@@ -7,11 +7,7 @@ using PELNEVIK.SMS.Entity.GSMS;
 using Newtonsoft.Json;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
-using PELNEVIK.Libs.Core.Common.Log;
 using PELNEVIK.SMS.Entity.Common;
-using PELNEVIK.Libs.Core.Common.Configuration;
-using PELNEVIK.SMS.Entity.GSMS.LookUp;
-using PELNEVIK.Libs.Core.Common.Utilities;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.Permission.Entity;
 

@@ -9,12 +9,7 @@ using Newtonsoft.Json.Linq;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.SMS.Entity.Common;
-using PELNEVIK.Libs.Core.Common.Version;
-using PELNEVIK.SMS.Entity.GSMS.LookUp;
-using PELNEVIK.Libs.Core.Common.Configuration;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.Libs.Core.Common.Log;
-using PELNEVIK.SMS.Entity.GSMS.LookUp.AutoComplete;
 
 namespace PELNEVIK.SMS.Console.Presenter.General
 {

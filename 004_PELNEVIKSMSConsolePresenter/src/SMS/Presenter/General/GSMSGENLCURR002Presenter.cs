@@ -3,7 +3,6 @@ using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Helper;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.Permission.Core.Common.Helper;
 using PELNEVIK.SMS.Console.Presenter.General.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PELNEVIK.SMS.Common;
 using PELNEVIK.SMS.Console.Presenter.General.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.Libs.Entity;

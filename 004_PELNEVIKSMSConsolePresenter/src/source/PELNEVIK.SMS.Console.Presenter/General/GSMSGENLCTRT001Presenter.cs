@@ -3,7 +3,6 @@
 #region Using Directives
 using System;
 using System.Collections.Generic;
-using PELNEVIK.SMS.Abstract.Console.Presenter;
 using PELNEVIK.SMS.Console.Presenter.General.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using Newtonsoft.Json;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.IXLELIA;
+using SystemCode = PELNEVIK.SMS.Entity.IXLELIA.SystemCode;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 
 using Newtonsoft.Json;

@@ -1,0 +1,30 @@
+using System.Drawing;
+using System.Windows.Forms;
+using PELNEVIK.Libs.Core.UI.NotifyBox;
+using PELNEVIK.Libs.Entity;
+
+namespace PELNEVIK.Libs.Core.UI
+{
+    /// <summary>
+    /// Base of the dialogs of the screens
+    /// </summary>
+    public class FormBase : Form
+    {
+        #region Property
+        public Color BackgroundColor
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+        #endregion
+
+        #region Hooks
+        protected virtual void AssignFromResource() { }
+
+        public virtual void ShowNotifyError(TransactionError transactionError)
+        {
+            NotifyBoxHelper.ShowWarning(this, transactionError.Description);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,64 @@
+using System;
+using System.Windows.Forms;
+using PELNEVIK.Libs.Entity.Enums;
+
+namespace PELNEVIK.Libs.Core.UI.NotifyBox
+{
+    /// <summary>
+    /// Message boxes of the screens
+    /// </summary>
+    public static class NotifyBoxHelper
+    {
+        /// <summary>
+        /// Shows the box; tests replace it to answer without a user
+        /// </summary>
+        public static Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> MessageBoxShow = MessageBox.Show;
+
+        public static void ShowNotify(IWin32Window owner, string message)
+        {
+            ShowNotify(owner, NotifyType.Info, NotifyButton.Ok, null, message, null);
+        }
+
+        public static void ShowWarning(IWin32Window owner, string message)
+        {
+            ShowNotify(owner, NotifyType.Warning, NotifyButton.Ok, null, message, null);
+        }
+
+        public static NotifyResult ShowConfirm(IWin32Window owner, string message)
+        {
+            return ShowNotify(owner, NotifyType.Question, NotifyButton.Yes | NotifyButton.No, null, message, null);
+        }
+
+        public static void ShowException(IWin32Window owner, string title, string message, Exception ex)
+        {
+            ShowNotify(owner, NotifyType.Exception, NotifyButton.Ok, title, message, ex == null ? null : ex.Message);
+        }
+
+        public static NotifyResult ShowNotify(IWin32Window owner, NotifyType type, NotifyButton buttons, string title, string message, string detail)
+        {
+            MessageBoxButtons boxButtons = MessageBoxButtons.OK;
+            if ((buttons & NotifyButton.Yes) != 0)
+            {
+                boxButtons = (buttons & NotifyButton.Cancel) != 0 ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo;
+            }
+            else if ((buttons & NotifyButton.Cancel) != 0)
+            {
+                boxButtons = MessageBoxButtons.OKCancel;
+            }
+
+            MessageBoxIcon icon = type == NotifyType.Exception ? MessageBoxIcon.Error
+                : type == NotifyType.Warning ? MessageBoxIcon.Warning
+                : type == NotifyType.Question ? MessageBoxIcon.Question : MessageBoxIcon.Information;
+
+            string text = string.IsNullOrEmpty(detail) ? message : message + Environment.NewLine + Environment.NewLine + detail;
+            DialogResult result = MessageBoxShow(owner, text, string.IsNullOrEmpty(title) ? Application.ProductName : title, boxButtons, icon);
+            switch (result)
+            {
+                case DialogResult.Yes: return NotifyResult.Yes;
+                case DialogResult.No: return NotifyResult.No;
+                case DialogResult.Cancel: return NotifyResult.Cancel;
+                default: return NotifyResult.Ok;
+            }
+        }
+    }
+}

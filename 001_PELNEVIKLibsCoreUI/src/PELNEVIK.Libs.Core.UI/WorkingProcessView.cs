@@ -1,0 +1,65 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using PELNEVIK.Libs.Core.UI.Properties;
+
+namespace PELNEVIK.Libs.Core.UI
+{
+    /// <summary>
+    /// "Please wait" box shown by WorkingProcessHelper on its own thread
+    /// </summary>
+    public class WorkingProcessView : Form
+    {
+        private volatile bool _CloseRequested;
+
+        public WorkingProcessView()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Closes the box from any thread, also before it is shown
+        /// </summary>
+        public void CloseForm()
+        {
+            _CloseRequested = true;
+            if (IsHandleCreated)
+            {
+                BeginInvoke(new MethodInvoker(Close));
+            }
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (_CloseRequested)
+            {
+                Close();
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            Label lblMessage = new Label();
+            ProgressBar progressBar = new ProgressBar();
+            SuspendLayout();
+            lblMessage.Dock = DockStyle.Top;
+            lblMessage.Height = 30;
+            lblMessage.Text = Resources.WORKING_PROCESS;
+            lblMessage.TextAlign = ContentAlignment.MiddleCenter;
+            progressBar.Dock = DockStyle.Bottom;
+            progressBar.Style = ProgressBarStyle.Marquee;
+            ClientSize = new Size(260, 60);
+            Controls.Add(lblMessage);
+            Controls.Add(progressBar);
+            ControlBox = false;
+            FormBorderStyle = FormBorderStyle.FixedSingle;
+            Name = "WorkingProcessView";
+            Padding = new Padding(10);
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterScreen;
+            TopMost = true;
+            ResumeLayout(false);
+        }
+    }
+}

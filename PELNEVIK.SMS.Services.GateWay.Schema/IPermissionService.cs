@@ -1,0 +1,9 @@
+using System.ServiceModel;
+
+namespace PELNEVIK.SMS.Services.GateWay.Schema
+{
+    [ServiceContract]
+    public interface IPermissionService
+    {
+    }
+}

@@ -1,0 +1,90 @@
+using System;
+using System.Linq;
+using System.Security.Cryptography;
+using System.ServiceModel;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
+namespace PELNEVIK.SMS.Services.Host
+{
+    /// <summary>
+    /// The operations the conventions can't serve: sign-in, change of password, profile and code lists, employee info.
+    /// </summary>
+    public static partial class OperationDispatcher
+    {
+        #region Named Handlers
+        private static bool ServeNamed(OperationCall call, out object result)
+        {
+            result = null;
+            switch (call.Name)
+            {
+                case "CompanyUser_SignIn":
+                    result = SignIn(call, (string)call.Args[0], (string)call.Args[1]);
+                    return true;
+                case "CompanyUser_ChangePassword":
+                    JObject user = SignIn(call, (string)call.Args[0], (string)call.Args[1]);
+                    user["Password"] = (string)call.Args[2];
+                    Secure(call, user, null);
+                    user["ForceChangePassword"] = 0;
+                    Stamp(call, user, _UserUpdateNames, _DateUpdateNames);
+                    return true;
+                case "ProfileConfig_GetCurrentUserProfileList":
+                case "ProfileConfig_GetSharedProfileList":
+                    Guid owner = call.Name.Contains("Current") ? call.UserId : Guid.Empty;
+                    result = new JArray(Query(call).Children<JObject>().Where(r => Same(r["HeadID"], owner)));
+                    return true;
+                case "SEmployee_GetUserTypeList":
+                    result = new JArray(Table("SystemCode").Where(r => Same(r["SystemCodeType"], (int)PELNEVIK.SMS.Entity.Common.SystemCode.UserType)));
+                    return true;
+                case "SEmployee_GetInfoById":
+                    JObject employee = call.Rows.FirstOrDefault(r => Id(r) == (Guid)call.Args[0]);
+                    JObject account = Table("CompanyUser").FirstOrDefault(r => employee != null && Same(r["AccountID"], Id(employee)));
+                    call.Args[1] = JsonConvert.SerializeObject(employee);
+                    call.Args[2] = JsonConvert.SerializeObject(WithoutSecrets(account));
+                    call.Args[3] = JsonConvert.SerializeObject(Table("HistoryUser").LastOrDefault(r => account != null && r.Properties().Any(p => p.Name != "ID" && Same(p.Value, Id(account)))));
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// The user with this code and password; refuses an unknown user or a wrong password.
+        /// </summary>
+        private static JObject SignIn(OperationCall call, string userName, string password)
+        {
+            JObject user = Table("CompanyUser").FirstOrDefault(u => string.Equals((string)u["UserCode"], (userName ?? string.Empty).Trim(), StringComparison.OrdinalIgnoreCase)
+                && !_DeletedNames.Any(name => IsSet(u[name])));
+            if (user == null || (string)user["Password"] != Hash(password, (string)user["SaltTxt"]))
+                throw new FaultException("The user name or the password is not correct.");
+            return user;
+        }
+        #endregion
+
+        #region Passwords
+        /// <summary>
+        /// Stores a password given in clear as a salted hash; an empty one keeps the old hash.
+        /// </summary>
+        private static void Secure(OperationCall call, JObject row, JObject old)
+        {
+            if (call.EntityType == null || call.EntityType.GetProperty("SaltTxt") == null)
+                return;
+            string password = (string)row["Password"];
+            if (string.IsNullOrEmpty(password))
+            {
+                row["Password"] = old == null ? null : old["Password"];
+                row["SaltTxt"] = old == null ? null : old["SaltTxt"];
+                return;
+            }
+            row["SaltTxt"] = Guid.NewGuid().ToString("N");
+            row["Password"] = Hash(password, (string)row["SaltTxt"]);
+        }
+
+        private static string Hash(string password, string salt)
+        {
+            using (SHA256 sha = SHA256.Create())
+                return Convert.ToBase64String(sha.ComputeHash(Encoding.UTF8.GetBytes(salt + password)));
+        }
+        #endregion
+    }
+}

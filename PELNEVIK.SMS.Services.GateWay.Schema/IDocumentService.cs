@@ -3,7 +3,7 @@ using System.ServiceModel;
 namespace PELNEVIK.SMS.Services.GateWay.Schema
 {
     [ServiceContract]
-    public interface IDocumentService
+    public partial interface IDocumentService
     {
     }
 }

@@ -7,7 +7,7 @@ using PELNEVIK.SMS.Entity.GSMS;
 namespace PELNEVIK.SMS.Services.GateWay.Schema
 {
     [ServiceContract]
-    public interface IGeneralService
+    public partial interface IGeneralService
     {
         [OperationContract] string CashBook_AutoLoad();
         [OperationContract] string CashBook_ContinueCreate(string json);

@@ -6,7 +6,7 @@ using PELNEVIK.SMS.Entity.IXLELIA;
 namespace PELNEVIK.SMS.Services.GateWay.Schema
 {
     [ServiceContract]
-    public interface ISSNMService
+    public partial interface ISSNMService
     {
         [OperationContract] string Company_GetBizUnitListIXLELIA();
         [OperationContract] string Company_GetById(Guid id);

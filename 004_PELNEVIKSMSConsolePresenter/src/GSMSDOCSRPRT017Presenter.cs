@@ -35,9 +35,9 @@ namespace PELNEVIK.SMS.Console.Presenter.Reports
                     _View.HandingTerm, _View.ShipmentType, _View.CargoSource, _View.FileNo,
                     _View.Partner, _View.ShowBalance, _View.DateTo, _View.Curr, out hasMoreResult));
 
-                var tem = dummyList.Select(i =>
+                var tem = dummyList.GroupBy(i =>
                     new { Direction = i.Direction, Salesman = i.Salesman, Partner = i.Partner, PartnerCode = i.PartnerCode, HBLHawbNo = i.HBLHawbNo, FileJobNo = i.FileJobNo, ETDETA = i.ETDETA, VslFlight = i.VslFlight, Curr = i.Curr, POD = i.POD, POR = i.POR }).
-                    GroupBy(i => i).Select(g => new
+                    Select(g => new
                     {
                         Direction = g.Key.Direction, Partner = g.Key.Partner, Salesman = g.Key.Salesman, PartnerCode = g.Key.PartnerCode, FileJobNo = g.Key.FileJobNo,
                         HBLHawbNo = g.Key.HBLHawbNo, VslFlight = g.Key.VslFlight, POR = g.Key.POR, POD = g.Key.POD, ETDETA = g.Key.ETDETA,

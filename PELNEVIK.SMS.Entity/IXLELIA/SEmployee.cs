@@ -68,5 +68,9 @@ namespace PELNEVIK.SMS.Entity.IXLELIA
         [DataMember] public DateTime? DateCreate { get { return _DateCreate; } set { if (Equals(_DateCreate, value)) return; _DateCreate = value; OnPropertyChanged("DateCreate"); } }
         private DateTime? _DateUpdate;
         [DataMember] public DateTime? DateUpdate { get { return _DateUpdate; } set { if (Equals(_DateUpdate, value)) return; _DateUpdate = value; OnPropertyChanged("DateUpdate"); } }
+        private Guid _ComID;
+        [DataMember] public Guid ComID { get { return _ComID; } set { if (Equals(_ComID, value)) return; _ComID = value; OnPropertyChanged("ComID"); } }
+        private Guid _HeadID;
+        [DataMember] public Guid HeadID { get { return _HeadID; } set { if (Equals(_HeadID, value)) return; _HeadID = value; OnPropertyChanged("HeadID"); } }
     }
 }

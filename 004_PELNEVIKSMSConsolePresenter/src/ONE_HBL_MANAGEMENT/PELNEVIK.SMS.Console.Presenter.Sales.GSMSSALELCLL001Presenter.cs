@@ -8,7 +8,6 @@ using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.SMS.Entity.Common;
-using PELNEVIK.Libs.Core.Common.Session;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 
 namespace PELNEVIK.SMS.Console.Presenter.Sales

@@ -13,6 +13,7 @@ using PELNEVIK.SMS.Services.GateWay.Schema;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSBKGS004Presenter : GSMSDOCSBKGS000Presenter
     {
         public GSMSDOCSBKGS004Presenter(IGSMSDOCSBKGS004View view)

@@ -11,6 +11,7 @@ using PELNEVIK.SMS.Services.GateWay.Schema;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSBKGS007Presenter : GSMSDOCSBKGS000Presenter
     {
         public GSMSDOCSBKGS007Presenter(IGSMSDOCSBKGS007View view)

@@ -6,16 +6,12 @@ using PELNEVIK.Libs.Core.Common;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.SMS.Console.Presenter.Common;
 using PELNEVIK.SMS.Console.Presenter.Document.File.Interface;
-using PELNEVIK.SMS.Console.Presenter.ProcessException;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.SMS.Entity.GSMS.ViewObject;
 using PELNEVIK.SMS.Entity.IXLELIA;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;
-using PELNEVIK.SMS.Console.Presenter.Document.Constants;
 
 #endregion
 

@@ -9,7 +9,6 @@ using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Console.Presenter.Document.File.Interface;
-using PELNEVIK.SMS.Console.Presenter.ProcessException;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;

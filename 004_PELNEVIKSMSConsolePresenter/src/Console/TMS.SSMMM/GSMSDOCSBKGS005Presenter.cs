@@ -11,7 +11,6 @@ using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Console.Presenter.Document.Booking.Interface;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Services;
-using PELNEVIK.Permission.Entity.Common;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {

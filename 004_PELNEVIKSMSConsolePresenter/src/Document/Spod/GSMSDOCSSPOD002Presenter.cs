@@ -3,10 +3,8 @@ using System.Linq;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.SMS.Entity.Security;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.SMS.Entity.Common;
-using PELNEVIK.SMS.Entity.Common.Helper;
 using PELNEVIK.SMS.Console.Presenter.Document.Spod.Interface;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Entity;
@@ -177,7 +175,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Spod
                     });
             }
 
-            _PreviousFilter = Helper.UtilityHelper.MakeFilter(_View);
+            _PreviousFilter = UtilityHelper.MakeFilter(_View);
             if (_PreviousFilter.Count > 11)
             {
                 throw new PelnevikException(

@@ -7,7 +7,6 @@ using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Console.Presenter.Document.Booking.Interface;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.SMS.Entity.IXLELIA;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;
 

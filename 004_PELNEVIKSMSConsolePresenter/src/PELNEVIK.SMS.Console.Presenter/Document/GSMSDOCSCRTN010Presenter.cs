@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using PELNEVIK.SMS.Entity.Security;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.SMS.Console.Presenter.Document.Interface;
 using PELNEVIK.SMS.Entity.Common;
-using PELNEVIK.SMS.Entity.Common.Helper;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.Libs.Core.Common.Resource;
@@ -50,7 +48,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document
         /// Autoes the load.
         /// </summary>
         /// <returns></returns>
-        public List<Correction> AutoLoad()
+        public List<Entity.GSMS.Correction> AutoLoad()
         {
             using (var ch = new ChannelManager<IDocumentService>())
             {
@@ -63,7 +61,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document
         /// </summary>
         /// <param name="hasMoreResult">if set to <c>true</c> [has more result].</param>
         /// <returns></returns>
-        public IList<Correction> GetCorrectionList(out bool hasMoreResult)
+        public IList<Entity.GSMS.Correction> GetCorrectionList(out bool hasMoreResult)
         {
 
             CheckDataBeforeSearch();
@@ -71,7 +69,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document
             {
                 IDocumentService service = ch.CreateGeneralChannel();
                 var results = service.Correction_GetCorrectionList(_PreviousFilter, out hasMoreResult);
-                var values  = JsonConvert.DeserializeObject<List<Correction>>(results);
+                var values  = JsonConvert.DeserializeObject<List<Entity.GSMS.Correction>>(results);
                 return values;
             }
         }
@@ -167,7 +165,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document
                     });
             }
 
-            _PreviousFilter = Helper.UtilityHelper.MakeFilter(_View);
+            _PreviousFilter = UtilityHelper.MakeFilter(_View);
             if (_PreviousFilter.Count > 11)
             {
                 throw new PelnevikException(

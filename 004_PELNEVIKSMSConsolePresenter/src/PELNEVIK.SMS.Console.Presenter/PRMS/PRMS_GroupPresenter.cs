@@ -4,8 +4,6 @@ using System.Text;
 using PELNEVIK.SMS.Console.Presenter.PRMS.Interface;
 using PELNEVIK.Permission.Entity;
 using PELNEVIK.SMS.Services.GateWay.Schema;
-using PELNEVIK.Libs.Core.Channels;
-using PELNEVIK.Libs.Core.Logs;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;

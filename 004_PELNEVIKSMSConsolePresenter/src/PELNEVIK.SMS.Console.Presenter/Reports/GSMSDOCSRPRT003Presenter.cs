@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PELNEVIK.SMS.Console.Presenter.Reports.Interface;
 using PELNEVIK.SMS.Entity.Common;
-using PELNEVIK.Libs.Core.Channels;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;

@@ -1,5 +1,4 @@
 using System;
-using PELNEVIK.Libs.Core.Channels;
 using PELNEVIK.SMS.Console.Presenter.Reports.Interface;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Services.GateWay.Schema;

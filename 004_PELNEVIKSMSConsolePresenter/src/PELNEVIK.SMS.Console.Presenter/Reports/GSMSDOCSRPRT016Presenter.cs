@@ -1,6 +1,5 @@
 using System;
 using PELNEVIK.SMS.Console.Presenter.Reports.Interface;
-using PELNEVIK.Libs.Core.Channels;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.SMS.Entity.Common;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.SMS.Entity.GSMS.Resource;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 
 namespace PELNEVIK.SMS.Console.Presenter.Sales

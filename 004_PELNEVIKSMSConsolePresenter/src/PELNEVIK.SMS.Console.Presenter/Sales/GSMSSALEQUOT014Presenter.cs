@@ -1,12 +1,9 @@
 using System;
-using PELNEVIK.Libs.Core.Channels;
-using PELNEVIK.Libs.Core.Logs;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;
-using PELNEVIK.SMS.Table.Conversion;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 

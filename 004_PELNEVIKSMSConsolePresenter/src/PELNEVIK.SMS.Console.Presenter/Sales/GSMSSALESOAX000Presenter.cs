@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.Libs.Core.Managers;
 using PELNEVIK.SMS.Console.Presenter;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Services.GateWay.Schema;
-using PELNEVIK.Libs.Core.Channels;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;
-using PELNEVIK.SMS.Table.Conversion;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.Libs.Core.Common;
 

@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.Libs.Core.Logs;
 using PELNEVIK.SMS.Console.Presenter;
 using PELNEVIK.SMS.Services.GateWay.Schema;
-using PELNEVIK.Libs.Core.Channels;
-using PELNEVIK.Libs.Core.Managers;
 
 namespace PELNEVIK.SMS.Console.Presenter.Sales
 {

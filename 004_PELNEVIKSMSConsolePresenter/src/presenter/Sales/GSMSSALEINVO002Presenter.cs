@@ -7,6 +7,7 @@ using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.SMS.Entity.IXLELIA;
+using SystemCode = PELNEVIK.SMS.Entity.Common.SystemCode;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.Libs.Core.Common.Resource;

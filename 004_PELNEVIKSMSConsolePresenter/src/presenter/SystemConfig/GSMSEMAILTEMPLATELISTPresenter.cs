@@ -1,8 +1,6 @@
-using PELNEVIK.Libs.Core.Common.Configurations;
 using PELNEVIK.SMS.Console.Presenter.SystemConfig.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;
-using PELNEVIK.SMS.Thrift.GateWayThrift;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,12 +1,10 @@
 using PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment.Interface;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.IXLELIA;
-using PELNEVIK.SMS.Entity.IXLELIA.FilterEntity;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.SMS.Entity.Common.SessionEntity;
 using System.Collections.Generic;
 using System;
 

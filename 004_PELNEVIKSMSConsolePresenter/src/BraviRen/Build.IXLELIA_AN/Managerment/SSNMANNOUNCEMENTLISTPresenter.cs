@@ -3,8 +3,6 @@ using PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment.Interface;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.IXLELIA;
 using PELNEVIK.SMS.Services.GateWay.Schema;
-using PELNEVIK.SMS.Entity.IXLELIA.FilterEntity;
-using PELNEVIK.SMS.Entity.Common.SessionEntity;
 using System.Linq;
 
 namespace PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment

@@ -6,7 +6,6 @@ using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
-using PELNEVIK.SMS.Console.Presenter.Utility;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;

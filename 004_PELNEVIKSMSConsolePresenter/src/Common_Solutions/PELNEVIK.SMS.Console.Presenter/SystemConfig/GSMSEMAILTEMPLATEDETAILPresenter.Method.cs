@@ -7,7 +7,6 @@ using PELNEVIK.Libs.Core.Common;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.SMS.Console.Presenter.SystemConfig.Interface;
-using PELNEVIK.SMS.Console.Presenter.Utility;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 

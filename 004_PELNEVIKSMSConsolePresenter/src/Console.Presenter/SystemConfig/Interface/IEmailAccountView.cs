@@ -7,7 +7,7 @@ namespace PELNEVIK.SMS.Console.Presenter.SystemConfig.Interface
     {
         bool DataChanged { get; }
         string PasswordConfirm { get; }
-        object WorkingObject { get; }
+        EmailAccount WorkingObject { get; }
         IList Accounts { get; }
         int SelectedIndex { get; }
     }

@@ -2,14 +2,8 @@ using System;
 using System.Collections.Generic;
 using PELNEVIK.SMS.Console.Presenter.General.Interface;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
-using PELNEVIK.SMS.Console.Presenter.Setting.Interface;
-using PELNEVIK.SMS.Console.Presenter.Share.Interface;
-using PELNEVIK.SMS.Console.Presenter.IO.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.SMS.Entity.IXLELIA.Common;
 using Newtonsoft.Json;
-using PELNEVIK.SMS.Console.Presenter.Operation.Interface;
-using PELNEVIK.SMS.Console.Presenter.Sales.Job.Interface;
 
 namespace PELNEVIK.SMS.Console.Presenter.Reports
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Entity.IXLELIA;
-using PELNEVIK.SMS.Entity.IXLELIA.Common;
 using PELNEVIK.SMS.Services.GateWay;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;

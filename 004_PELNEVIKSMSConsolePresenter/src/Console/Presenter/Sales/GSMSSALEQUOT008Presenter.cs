@@ -7,8 +7,6 @@ using PELNEVIK.SMS.Services.GateWay;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;
 using PELNEVIK.SMS.Entity.Common;
-using PELNEVIK.SMS.Console.Presenter.Sales.Job.Interface;
-using PELNEVIK.SMS.Console.Presenter.Operation.Interface;
 
 
 namespace PELNEVIK.SMS.Console.Presenter.Sales

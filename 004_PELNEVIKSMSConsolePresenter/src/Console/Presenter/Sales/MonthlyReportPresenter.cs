@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Services.GateWay.Schema;
-using PELNEVIK.Libs.Core.Common.Configuration;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 
 using ResManager = PELNEVIK.Libs.Core.Common.Resource.ResManager;

@@ -5,7 +5,6 @@ using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.SMS.Entity.IXLELIA;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 using PELNEVIK.SMS.Entity.Common;
-using PELNEVIK.SMS.Console.Presenter.Documents;
 using Newtonsoft.Json;
 
 namespace PELNEVIK.SMS.Console.Presenter.Sales

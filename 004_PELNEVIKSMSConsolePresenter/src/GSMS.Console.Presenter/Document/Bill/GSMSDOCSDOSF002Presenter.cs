@@ -14,6 +14,7 @@ using System.Data;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSDOSF002Presenter : GSMSDOCSDOSF000Presenter
     {
         #region Construction

@@ -5,6 +5,7 @@ using Newtonsoft.Json;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSDOSF018Presenter
     {
         /// <summary>

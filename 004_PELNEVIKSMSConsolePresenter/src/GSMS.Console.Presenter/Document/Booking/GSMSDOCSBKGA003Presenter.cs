@@ -12,6 +12,7 @@ using PELNEVIK.Libs.Core.Common.Exceptions;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSBKGA003Presenter : GSMSDOCSBKGA000Presenter
     {
         #region Construction

@@ -1,4 +1,3 @@
-using PELNEVIK.Libs.Core.Auditing;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;

@@ -8,7 +8,6 @@ using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using PELNEVIK.Libs.Core.Common.Configuration;
 namespace PELNEVIK.SMS.Console.Presenter.Sales
 {
     internal class GSMSSALEFLTS002Presenter

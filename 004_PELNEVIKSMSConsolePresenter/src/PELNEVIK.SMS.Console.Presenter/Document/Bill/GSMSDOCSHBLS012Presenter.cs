@@ -1,4 +1,3 @@
-using PELNEVIK.Libs.Core.Common.Log;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Console.Presenter.Document.Bill.Interface;

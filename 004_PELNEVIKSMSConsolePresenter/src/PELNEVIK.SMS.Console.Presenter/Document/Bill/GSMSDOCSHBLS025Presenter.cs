@@ -5,11 +5,7 @@ using PELNEVIK.SMS.Console.Presenter.Document.Bill.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Console.Presenter;
 using PELNEVIK.SMS.Services.GateWay.Schema;
-using PELNEVIK.Libs.Core.Channels;
-using PELNEVIK.Libs.Core.Managers;
 using PELNEVIK.Libs.Core.Common;
-using PELNEVIK.SMS.Table.Conversion;
-using PELNEVIK.Libs.Caching.Common;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;
 using PELNEVIK.Libs.Core.Common.Resource;
@@ -19,6 +15,7 @@ using PELNEVIK.SMS.Entity.Common;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using Booking = PELNEVIK.SMS.Entity.GSMS.Booking;
     class GSMSDOCSHBLS025Presenter
     {
         private IGSMSDOCSHBLS025View _View;

@@ -72,7 +72,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Localcharge
             using (ChannelManager<IGeneralService> service = new ChannelManager<IGeneralService>())
             {
                 IGeneralService client = service.CreateGeneralChannel();
-                List<SystemCode> list = JsonConvert.DeserializeObject<List<SystemCode>>(client.SystemCode_GetList((Int32?)(_View.IsImport ? PELNEVIK.SMS.Entity.Common.SystemCode.CHARTGEPERFORIMPORT : PELNEVIK.SMS.Entity.Common.SystemCode.CHARTGEPERFOREXPORT ), UtilityHelper.SystemId, UtilityHelper.CurrentCulture.Name));
+                List<SystemCode> list = JsonConvert.DeserializeObject<List<SystemCode>>(client.SystemCode_GetList((Int32)(_View.IsImport ? PELNEVIK.SMS.Entity.Common.SystemCode.CHARTGEPERFORIMPORT : PELNEVIK.SMS.Entity.Common.SystemCode.CHARTGEPERFOREXPORT ), UtilityHelper.SystemId, UtilityHelper.CurrentCulture.Name));
                 _ChargePerForLCL = list.Where(r => r.Code > 0 && r.Code < 21).ToList();
                 _ChargePerForSAE = list.Where(r => r.Code > 20 && r.Code < 41).ToList();
                 bool hasMoreResult;

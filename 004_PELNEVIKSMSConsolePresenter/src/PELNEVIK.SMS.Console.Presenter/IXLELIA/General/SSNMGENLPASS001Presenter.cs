@@ -6,7 +6,6 @@ using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.SMS.Console.Presenter.IXLELIA.General.Interface;
 using PELNEVIK.SMS.Entity.IXLELIA;
-using PELNEVIK.SMS.Entity.Common.Helper;
 
 namespace PELNEVIK.SMS.Console.Presenter.IXLELIA.General
 {

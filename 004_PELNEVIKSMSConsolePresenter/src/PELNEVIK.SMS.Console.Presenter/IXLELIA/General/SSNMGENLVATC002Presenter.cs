@@ -7,7 +7,6 @@ using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.SMS.Console.Presenter.IXLELIA.General.Interface;
-using PELNEVIK.SMS.Console.Presenter.IXLELIA.Partner.Interface;
 using Newtonsoft.Json;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.Libs.Core.Common.Helper;

@@ -1,6 +1,7 @@
 using PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment.Interface;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.IXLELIA;
+using SystemCode = PELNEVIK.SMS.Entity.Common.SystemCode;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;
 using System;

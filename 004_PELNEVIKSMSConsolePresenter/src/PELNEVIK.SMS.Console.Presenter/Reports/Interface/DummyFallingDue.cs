@@ -1,5 +1,4 @@
 using System;
-using PELNEVIK.SMS.Console.Presenter.Document.File.Interface;
 using PELNEVIK.SMS.Entity.Common;
 
 namespace PELNEVIK.SMS.Console.Presenter.Reports.Interface

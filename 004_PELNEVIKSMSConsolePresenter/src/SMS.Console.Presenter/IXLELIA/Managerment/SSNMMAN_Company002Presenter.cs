@@ -5,6 +5,7 @@ using PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment.Interface;
 using System.Data;
 using Newtonsoft.Json;
 using PELNEVIK.SMS.Entity.IXLELIA;
+using SystemCode = PELNEVIK.SMS.Entity.Common.SystemCode;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.Libs.Core.Common.Resource;

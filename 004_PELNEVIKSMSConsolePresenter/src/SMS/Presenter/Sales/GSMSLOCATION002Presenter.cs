@@ -1,6 +1,5 @@
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.Libs.Entity.Enums;
-using PELNEVIK.Permission.Core.Common.Helper;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;

@@ -1,5 +1,4 @@
 using System;
-using PELNEVIK.SMS.Common;
 using PELNEVIK.SMS.Console.Presenter.Reports.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.Libs.Entity;

@@ -87,7 +87,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
             using (ChannelManager<IGeneralService> cmService = new ChannelManager<IGeneralService>())
             {
                 IGeneralService service = cmService.CreateGeneralChannel();
-                portCity = service.PortCity_GetByCodeAndMovingType(portCode, (byte)Common.MovingType.ImportAirToAir,null);
+                portCity = service.PortCity_GetByCodeAndMovingType(portCode, (byte)MovingType.ImportAirToAir,null);
             }
             return portCity;
         }

@@ -39,7 +39,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document
 			}
 		}
 
-		public List<File> GetFileBySomeCondition(Guid? id, string fileNo)
+		public List<Entity.GSMS.File> GetFileBySomeCondition(Guid? id, string fileNo)
 		{
 			using (var channelManager = new ChannelManager<IDocumentService>())
 			{
@@ -47,7 +47,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document
 				var byte_routingType = (byte)FileRoutingType.Import;
 				var fileMovementType = (byte)FileMovementType.Sea;
 				var fileJson = channel.File_GetBySomeCondition(id, fileNo, byte_routingType, fileMovementType);
-				return JsonConvert.DeserializeObject<List<File>>(fileJson);
+				return JsonConvert.DeserializeObject<List<Entity.GSMS.File>>(fileJson);
 			}
 		}
 
@@ -153,13 +153,13 @@ namespace PELNEVIK.SMS.Console.Presenter.Document
 			}
 		}
 
-		public File GetFileByFileID()
+		public Entity.GSMS.File GetFileByFileID()
 		{
 			using (var channelManager = new ChannelManager<IDocumentService>())
 			{
 				var channel = channelManager.CreateGeneralChannel();
 				var jsonResults = channel.File_GetByFileIDForTelexRelease(View.WorkingTelexRelease.FileID.Value);
-				var File = JsonConvert.DeserializeObject<File>(jsonResults);
+				var File = JsonConvert.DeserializeObject<Entity.GSMS.File>(jsonResults);
 				return File;
 			}
 		}

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 using PELNEVIK.SMS.Services.GateWay.Schema;
-using PELNEVIK.BusinessLib.Common;
 using Newtonsoft.Json;
 using PELNEVIK.SMS.Entity.GSMS;
 

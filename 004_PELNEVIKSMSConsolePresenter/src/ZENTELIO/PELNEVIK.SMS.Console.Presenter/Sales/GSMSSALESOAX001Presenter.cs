@@ -6,8 +6,6 @@ using PELNEVIK.SMS.Entity.IXLELIA;
 using PELNEVIK.SMS.Entity.Common;
 using Newtonsoft.Json;
 using PELNEVIK.SMS.Services.GateWay.Schema;
-using PELNEVIK.BusinessLib.Common;
-using PELNEVIK.SMS.Console.Presenter.Common.HelpClass;
 
 namespace PELNEVIK.SMS.Console.Presenter.Sales
 {

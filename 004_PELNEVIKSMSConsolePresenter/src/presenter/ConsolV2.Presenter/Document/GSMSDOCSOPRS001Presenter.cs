@@ -69,13 +69,13 @@ namespace PELNEVIK.SMS.Console.Presenter.Document
 
         #region Methods
 
-        public List<File> GetFileBySomeCondition(Guid? id, string fileNo)
+        public List<Entity.GSMS.File> GetFileBySomeCondition(Guid? id, string fileNo)
         {
-            List<File> result = null;
+            List<Entity.GSMS.File> result = null;
             using (ChannelManager<IDocumentService> objService = new ChannelManager<IDocumentService>())
             {
                 var serviceChannel = objService.CreateGeneralChannel();
-                result = JsonConvert.DeserializeObject<List<File>>(serviceChannel.File_GetBySomeCondition(
+                result = JsonConvert.DeserializeObject<List<Entity.GSMS.File>>(serviceChannel.File_GetBySomeCondition(
                      id
                     , fileNo
                     , (byte)FileRoutingType.DirectLocal//default

@@ -12,7 +12,6 @@ using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Console.Presenter.Document.Booking.Interface;
 using Newtonsoft.Json;
-using PELNEVIK.SMS.Thrift.GateWayThrift;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {

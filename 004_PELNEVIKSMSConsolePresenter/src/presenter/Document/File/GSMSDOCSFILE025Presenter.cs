@@ -5,7 +5,6 @@ using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.Permission.Entity;
-using PELNEVIK.SMS.Entity.IXLELIA;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -8,7 +8,6 @@ using PELNEVIK.SMS.Console.Presenter.Document.Bill.Interface;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Entity.IXLELIA;
-using PELNEVIK.SMS.Entity.ViewObject.Document;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
@@ -17,6 +16,8 @@ using Newtonsoft.Json;
 #endregion
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using Booking = PELNEVIK.SMS.Entity.GSMS.Booking;
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSHBLS013Presenter : GSMSDOCSHBLS000Presenter
     {
         private List<PELNEVIK.SMS.Entity.IXLELIA.SystemCode> _ShipmentTypeList;

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using PELNEVIK.SMS.Abstract.Console.Presenter;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;
 using PELNEVIK.SMS.Entity.IXLELIA;

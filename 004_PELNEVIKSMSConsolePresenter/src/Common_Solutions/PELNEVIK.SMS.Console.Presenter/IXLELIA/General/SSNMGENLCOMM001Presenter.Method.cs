@@ -5,7 +5,6 @@ using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Console.Presenter.IXLELIA.General.Interface;
-using PELNEVIK.SMS.Console.Presenter.Utility;
 
 using PELNEVIK.SMS.Entity.IXLELIA;
 using PELNEVIK.SMS.Services.GateWay.Schema;

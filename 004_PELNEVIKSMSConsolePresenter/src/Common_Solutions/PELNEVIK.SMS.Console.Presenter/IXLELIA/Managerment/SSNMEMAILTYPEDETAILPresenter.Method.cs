@@ -6,7 +6,6 @@ using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Console.Presenter.IXLELIA;
 using PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment.Interface;
-using PELNEVIK.SMS.Console.Presenter.Utility;
 
 using PELNEVIK.SMS.Entity.IXLELIA;
 using PELNEVIK.SMS.Services.GateWay.Schema;

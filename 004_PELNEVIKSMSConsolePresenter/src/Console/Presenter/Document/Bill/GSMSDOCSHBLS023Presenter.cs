@@ -9,6 +9,7 @@ using PELNEVIK.Libs.Entity;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSHBLS023Presenter
     {
         private IGSMSDOCSHBLS023View _View;

@@ -16,6 +16,7 @@ using System.Linq;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSDOAF001Presenter : GSMSDOCSDOAF000Presenter
     {
         public GSMSDOCSDOAF001Presenter(IGSMSDOCSDOAF001View view) : base(view)

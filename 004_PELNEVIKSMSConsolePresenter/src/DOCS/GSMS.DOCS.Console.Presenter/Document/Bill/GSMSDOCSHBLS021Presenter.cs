@@ -14,6 +14,7 @@ using System.Collections.Generic;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSHBLS021Presenter : GSMSDOCSHBLS000Presenter
     {
         public GSMSDOCSHBLS021Presenter(IGSMSDOCSHBLS021View view)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PELNEVIK.Libs.Core.Auditing;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
@@ -11,6 +10,7 @@ using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSDOAF011Presenter : GSMSDOCSDOAF000Presenter
     {
         /// <summary>

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PELNEVIK.Libs.Core.Auditing;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;

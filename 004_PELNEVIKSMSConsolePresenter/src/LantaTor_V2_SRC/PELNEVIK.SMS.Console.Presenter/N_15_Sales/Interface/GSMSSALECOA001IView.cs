@@ -1,10 +1,8 @@
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.Permission.Entity;
 using PELNEVIK.SMS.Entity.Common;
-using PELNEVIK.SMS.Entity.GSMS.LookUp;
 using System;
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.Libs.Core.Common.Configuration;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Core.Common;
 using PELNEVIK.Libs.Core.Common.Exceptions;

@@ -2,7 +2,6 @@ using System;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.Libs.Entity.DTO;
 
 namespace PELNEVIK.SMS.Console.Presenter.Sales.Interface
 {

@@ -1,5 +1,4 @@
 using System;
-using PELNEVIK.SMS.Console.Model.GSMS.Enums;
 
 namespace PELNEVIK.SMS.Console.Presenter.Sales.Interface
 {

@@ -1,4 +1,3 @@
-using PELNEVIK.SMS.Console.Model.GSMS.Enums;
 using System;
 using System.Collections.Generic;
 using PELNEVIK.SMS.Entity;

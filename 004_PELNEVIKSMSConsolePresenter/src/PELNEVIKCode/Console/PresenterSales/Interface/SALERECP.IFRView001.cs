@@ -1,4 +1,3 @@
-using PELNEVIK.SMS.Console.Presenter.Sales.Model;
 using PELNEVIK.SMS.Entity.GSMS;
 using System.Collections.Generic;
 using System;

@@ -1,5 +1,4 @@
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.SMS.Console.Presenter.Sales.Model;
 
 namespace PELNEVIK.SMS.Console.Presenter.Sales.Interface
 {

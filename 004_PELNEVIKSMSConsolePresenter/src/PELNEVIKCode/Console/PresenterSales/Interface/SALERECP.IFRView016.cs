@@ -1,4 +1,3 @@
-using PELNEVIK.SMS.Console.Presenter.Sales.Model;
 
 namespace PELNEVIK.SMS.Console.Presenter.Sales.Interface
 {

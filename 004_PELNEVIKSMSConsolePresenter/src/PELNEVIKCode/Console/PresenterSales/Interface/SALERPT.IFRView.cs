@@ -1,5 +1,4 @@
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.Libs.Entity.DTO;
 using PELNEVIK.SMS.Entity.Common;
 
 namespace PELNEVIK.SMS.Console.Presenter.Sales.Interface

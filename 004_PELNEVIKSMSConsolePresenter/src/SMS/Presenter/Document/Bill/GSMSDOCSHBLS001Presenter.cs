@@ -8,6 +8,7 @@ using System.Linq;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSHBLS001Presenter : GSMSDOCSHBLS000Presenter
     {
         private IGSMSDOCSHBLS001View View { get { return (IGSMSDOCSHBLS001View)_View; } }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using PELNEVIK.SMS.Common;
 using PELNEVIK.SMS.Console.Presenter.Document.File.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.Libs.Entity;

@@ -1,4 +1,3 @@
-using PELNEVIK.SMS.Console.Base;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 using PELNEVIK.SMS.Entity;
 using PELNEVIK.SMS.Entity.Common;

@@ -6,7 +6,6 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
     using System.Text;
     using PELNEVIK.Libs.Core.Common;
     using PELNEVIK.Libs.Core.Common.Exceptions;
-    using PELNEVIK.Libs.Core.Common.CustomAttributes;
     using PELNEVIK.Libs.Core.Common.Resource;
     using PELNEVIK.Libs.Entity;
     using PELNEVIK.SMS.Console.Presenter.Document.Bill.Interface;

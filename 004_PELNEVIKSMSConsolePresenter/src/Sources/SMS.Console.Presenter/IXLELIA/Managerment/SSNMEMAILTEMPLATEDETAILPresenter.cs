@@ -5,6 +5,7 @@ using PELNEVIK.Libs.Entity;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.SMS.Entity.IXLELIA;
+using SystemCode = PELNEVIK.SMS.Entity.Common.SystemCode;
 using System.Linq;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.SMS.Entity.Common;

@@ -4,6 +4,7 @@ using PELNEVIK.Libs.Core.Common;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking.Interface
 {
+    using Booking = PELNEVIK.SMS.Entity.GSMS.Booking;
     internal interface IGSMSDOCSBKGS013View
     {
         Booking WorkingBooking { get; set; }

@@ -5,6 +5,7 @@ using PELNEVIK.Libs.Entity;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking.Interface
 {
+    using Booking = PELNEVIK.SMS.Entity.GSMS.Booking;
     internal interface IGSMSDOCSBKGS014View
     {
         BookingHistory WorkingBookingHistory { get; set; }

@@ -22,6 +22,7 @@ using PELNEVIK.SMS.Services.GateWay.Schema;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Correction
 {
+    using Correction = PELNEVIK.SMS.Entity.GSMS.Correction;
     /// <summary>
     /// Base Presenter For Issue Correction Module
     /// </summary>

@@ -21,6 +21,7 @@ using PELNEVIK.SMS.Services.GateWay.Schema;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Spod
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSSPOD001Presenter : GSMSDOCSSPOD000Presenter
     {
         #region Properties

@@ -10,6 +10,7 @@ using System;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSDOAF009Presenter
     {
         #region Properties And Constructors

@@ -13,6 +13,7 @@ using System.Data;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+	using File = PELNEVIK.SMS.Entity.GSMS.File;
 	internal class GSMSDOCSDOAF013Presenter : GSMSDOCSDOAF000Presenter
 	{
 		#region Properties and Constructors

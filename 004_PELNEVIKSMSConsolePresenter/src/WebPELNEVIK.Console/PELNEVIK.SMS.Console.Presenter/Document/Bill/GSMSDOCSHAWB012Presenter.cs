@@ -1,6 +1,5 @@
 using PELNEVIK.Libs.Core.Common;
 using PELNEVIK.Libs.Core.Common.Resource;
-using PELNEVIK.Libs.Core.Common.Security;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.Libs.Entity.Enums;
 using PELNEVIK.SMS.Console.Presenter.Document.Bill.Interface;

@@ -11,6 +11,7 @@ using System;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using Booking = PELNEVIK.SMS.Entity.GSMS.Booking;
     internal class GSMSDOCSHAWB015Presenter
     {
         private IGSMSDOCSHAWB015View _View;

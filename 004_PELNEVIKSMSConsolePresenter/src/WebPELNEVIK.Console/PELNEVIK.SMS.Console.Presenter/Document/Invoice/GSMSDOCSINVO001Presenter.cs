@@ -1,7 +1,6 @@
 using PELNEVIK.Libs.Core.Common;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
-using PELNEVIK.Libs.Core.Common.Security;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.Libs.Entity.Enums;
 using PELNEVIK.SMS.Console.Presenter.Document.Invoice.Interface;
@@ -13,6 +12,7 @@ using System.Collections.Generic;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Invoice
 {
+    using Invoice = PELNEVIK.SMS.Entity.GSMS.Invoice;
     internal class GSMSDOCSINVO001Presenter
     {
         private IGSMSDOCSINVO001View _View;

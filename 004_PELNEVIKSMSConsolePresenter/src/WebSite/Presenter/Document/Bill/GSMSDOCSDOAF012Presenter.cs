@@ -3,7 +3,6 @@ using PELNEVIK.Libs.Core.Common;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.SMS.Console.Presenter.Base;
 using PELNEVIK.SMS.Console.Presenter.Document.Bill.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;
@@ -12,6 +11,7 @@ using File = PELNEVIK.SMS.Entity.GSMS.File;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSDOAF012Presenter : GSMSDOCSDOAF000Presenter
     {
         public GSMSDOCSDOAF012Presenter(IGSMSDOCSDOAF012View view)

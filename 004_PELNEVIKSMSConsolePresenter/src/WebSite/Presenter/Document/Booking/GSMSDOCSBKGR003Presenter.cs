@@ -13,6 +13,7 @@ using Contact = PELNEVIK.SMS.Entity.GSMS.Contact;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSBKGR003Presenter : GSMSDOCSBKGR000Presenter
     {
         private IGSMSDOCSBKGR003View View

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.BusinessLib.Common;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.SMS.Entity.Common;
 using Newtonsoft.Json;

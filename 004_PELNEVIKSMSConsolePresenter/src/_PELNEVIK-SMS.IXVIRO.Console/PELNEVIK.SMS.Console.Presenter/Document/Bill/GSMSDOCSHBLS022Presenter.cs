@@ -3,11 +3,11 @@ using PELNEVIK.SMS.Console.Presenter.Document.Bill.Interface;
 using PELNEVIK.SMS.Console.Presenter;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.Libs.Core.Channels;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSHBLS022Presenter : GSMSDOCSHBLS000Presenter
     {
         private IGSMSDOCSHBLS022View View

@@ -50,6 +50,7 @@ using PELNEVIK.SMS.Console.Presenter.Document.Bill.Interface;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSHAWB013Presenter
     {
         #region AUTO-INITIALIZE VIEW

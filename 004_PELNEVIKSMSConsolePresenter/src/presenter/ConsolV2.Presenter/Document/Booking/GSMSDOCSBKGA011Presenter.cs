@@ -25,6 +25,7 @@ using PELNEVIK.SMS.Entity.GSMS;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSBKGA011Presenter
         : GSMSDOCSBKGA000Presenter
     {

@@ -44,6 +44,7 @@ using PELNEVIK.SMS.Console.Presenter.Document.Correction.Interface;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Correction
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSCRTN001Presenter
         : GSMSDOCSCRTN000Presenter
     {

@@ -14,6 +14,7 @@ using ManifestTransactionError = PELNEVIK.Libs.Entity.TransactionError;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Spod
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSSPOD003Presenter : GSMSDOCSSPOD000Presenter
     {
         public GSMSDOCSSPOD003Presenter(IGSMSDOCSSPOD003View view)

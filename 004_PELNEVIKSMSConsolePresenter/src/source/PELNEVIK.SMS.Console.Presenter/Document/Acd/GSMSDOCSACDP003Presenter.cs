@@ -8,9 +8,7 @@ using PELNEVIK.Libs.Core.Common;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.SMS.Abstract.Console.Presenter;
 using PELNEVIK.SMS.Console.Presenter.Document.Acd.Interface;
-using PELNEVIK.SMS.Console.Presenter.Generic;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;
@@ -18,6 +16,7 @@ using Newtonsoft.Json;
 #endregion
 namespace PELNEVIK.SMS.Console.Presenter.Document.Acd
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSACDP003Presenter : GSMSDOCSACDP000Presenter
     {
         #region Initialize Instances

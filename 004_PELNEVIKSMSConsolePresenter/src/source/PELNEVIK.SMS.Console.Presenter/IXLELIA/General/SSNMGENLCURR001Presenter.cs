@@ -4,7 +4,6 @@
 
 using System;
 using System.Collections.Generic;
-using PELNEVIK.SMS.Abstract.Console.Presenter;
 using PELNEVIK.SMS.Console.Presenter.IXLELIA.General.Interface;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.IXLELIA;

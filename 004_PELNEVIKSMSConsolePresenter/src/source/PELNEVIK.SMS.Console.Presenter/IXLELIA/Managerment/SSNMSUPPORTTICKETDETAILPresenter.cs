@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using PELNEVIK.SMS.Abstract.Console.Presenter;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment.Interface;

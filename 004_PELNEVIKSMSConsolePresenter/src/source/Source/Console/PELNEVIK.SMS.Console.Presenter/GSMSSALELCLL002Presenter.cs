@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using PELNEVIK.Libs.Core.InformationBox;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.Libs.Entity.Common;
-using PELNEVIK.Libs.Business.Adapter.Service;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 using Newtonsoft.Json;

@@ -1104,7 +1104,7 @@ namespace PELNEVIK.SMS.Console.View.General
         /// <param name="path">Đường dẫn file excel.. VD: d:\NetProject\QuyetDinh.xls</param>
         private void OpenExcelFile(string path)
         {
-            if (!File.Exists(path))
+            if (!System.IO.File.Exists(path))
             {
                 errString = string.Format(ResManager.GetString(ResCategory.Error, "ERROR_FILE_NOT_FOUND"), path);
                 return;

@@ -8,6 +8,7 @@ using PELNEVIK.SMS.Entity.GSMS;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSDOSF016Presenter
     {
 

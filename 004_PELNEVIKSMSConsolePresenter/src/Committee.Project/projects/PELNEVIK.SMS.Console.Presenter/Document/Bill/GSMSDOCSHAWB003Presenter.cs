@@ -10,6 +10,7 @@ using PELNEVIK.SMS.Entity.GSMS;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using Booking = PELNEVIK.SMS.Entity.GSMS.Booking;
     class GSMSDOCSHAWB003Presenter : GSMSDOCSHAWB000Presenter
     {
         public GSMSDOCSHAWB003Presenter(IGSMSDOCSHAWB003View view)

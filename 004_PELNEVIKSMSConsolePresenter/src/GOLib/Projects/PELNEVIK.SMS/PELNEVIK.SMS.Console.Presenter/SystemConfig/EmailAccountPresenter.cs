@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.Libs.Core.Common.Helper.Security;
 using PELNEVIK.Libs.Core.Common.Helper;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.SMS.Console.Presenter.SystemConfig.Interface;

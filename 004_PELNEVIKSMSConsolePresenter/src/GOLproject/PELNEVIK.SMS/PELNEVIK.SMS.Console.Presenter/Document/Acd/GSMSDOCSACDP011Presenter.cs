@@ -1,5 +1,4 @@
 using System;
-using PELNEVIK.Libs.View;
 using PELNEVIK.SMS.Console.Presenter.Document.Acd.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;
@@ -7,6 +6,7 @@ using Newtonsoft.Json;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Acd
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSACDP011Presenter : GSMSDOCSACDP000Presenter
     {
         public GSMSDOCSACDP011Presenter(IGSMSDOCSACDP011View view)

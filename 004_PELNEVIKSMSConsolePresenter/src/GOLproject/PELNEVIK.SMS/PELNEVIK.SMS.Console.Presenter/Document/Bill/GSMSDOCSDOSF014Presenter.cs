@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using PELNEVIK.Libs.View;
 using PELNEVIK.SMS.Console.Presenter.Document.Bill.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;

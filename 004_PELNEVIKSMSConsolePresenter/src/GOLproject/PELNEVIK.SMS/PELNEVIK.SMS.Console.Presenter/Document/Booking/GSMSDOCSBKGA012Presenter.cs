@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PELNEVIK.Libs.View;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Console.Presenter.Document.Booking.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
@@ -10,6 +9,7 @@ using Newtonsoft.Json;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSBKGA012Presenter
     {
         private IGSMSDOCSBKGA012View _View;

@@ -4,6 +4,7 @@ using PELNEVIK.SMS.Entity.GSMS;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill.Interface
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     /// <summary>
     /// HAWB quick add interface
     /// </summary>

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;
-using PELNEVIK.SMS.Services.WS;
 using PELNEVIK.SMS.Entity.Common;
 using System.Linq;
 using PELNEVIK.Libs.Entity;

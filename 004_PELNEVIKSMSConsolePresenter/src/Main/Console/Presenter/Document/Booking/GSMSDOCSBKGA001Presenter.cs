@@ -13,6 +13,7 @@ using PELNEVIK.Libs.Core.Common.Exceptions;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSBKGA001Presenter : GSMSDOCSBKGA000Presenter
     {
         #region CONSTRUCTOR

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using PELNEVIK.SMS.Console.Presenter.Document.Booking.Interface;
-using PELNEVIK.Libs.Core.Common.Log;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.SMS.Entity.GSMS;
@@ -10,6 +9,7 @@ using Newtonsoft.Json;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSBKGR011Presenter
     {
         #region DECLARATION INTERFACE VIEW

@@ -4,6 +4,7 @@ using PELNEVIK.SMS.Services.GateWay.Schema;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSBKGR014Presenter : GSMSDOCSBKGR000Presenter
     {
         #region DECLARATION INTERFACE VIEW

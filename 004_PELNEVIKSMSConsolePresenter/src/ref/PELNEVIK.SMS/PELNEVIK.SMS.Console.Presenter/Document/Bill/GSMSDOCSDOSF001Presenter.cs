@@ -11,6 +11,7 @@ using PELNEVIK.SMS.Services.GateWay.Schema;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     internal class GSMSDOCSDOSF001Presenter : GSMSDOCSDOSF000Presenter
     {
         /// <param name="view"></param>

@@ -6,6 +6,7 @@ using PELNEVIK.SMS.Entity.GSMS;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill.Interface
 {
+    using Booking = PELNEVIK.SMS.Entity.GSMS.Booking;
     /// <summary>
     /// Interface for GSMS-DOCS-HBL-Shipment Histor Dialog screen
     /// </summary>

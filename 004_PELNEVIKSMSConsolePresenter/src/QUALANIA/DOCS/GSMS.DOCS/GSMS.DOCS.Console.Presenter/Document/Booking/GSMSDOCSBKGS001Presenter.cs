@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using PELNEVIK.Libs.Core.Common.Exceptions;
-using PELNEVIK.Libs.Core.Common.Services;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Console.Presenter.Document.Booking.Interface;
 using PELNEVIK.SMS.Entity.Common;
@@ -16,6 +15,7 @@ using Newtonsoft.Json;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Booking
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSBKGS001Presenter : GSMSDOCSBKGS000Presenter
     {
         public GSMSDOCSBKGS001Presenter(IGSMSDOCSBKGS001View view)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using PELNEVIK.Libs.Core.Common.Cache;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;

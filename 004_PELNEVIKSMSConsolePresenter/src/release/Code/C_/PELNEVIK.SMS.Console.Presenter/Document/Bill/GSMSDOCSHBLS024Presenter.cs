@@ -11,6 +11,7 @@ using PELNEVIK.Libs.Core.Common.Exceptions;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
 {
+    using File = PELNEVIK.SMS.Entity.GSMS.File;
     class GSMSDOCSHBLS024Presenter
     {
         #region method

@@ -8,7 +8,6 @@ using Newtonsoft.Json;
 
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.Libs.Core.Common.Exceptions;
-using PELNEVIK.Libs.Core.ExcelSerialize;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 

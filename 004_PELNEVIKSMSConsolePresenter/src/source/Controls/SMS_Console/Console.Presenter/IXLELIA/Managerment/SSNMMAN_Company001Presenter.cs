@@ -6,6 +6,7 @@ using System.Text;
 using PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment.Interface;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Entity.IXLELIA;
+using SystemCode = PELNEVIK.SMS.Entity.Common.SystemCode;
 using Newtonsoft.Json;
 using System.Data;
 using PELNEVIK.Libs.Core.Common.Exceptions;
@@ -13,7 +14,6 @@ using PELNEVIK.Libs.Core.Common;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.SMS.Console.Presenter.Sales.Interface;
 using PELNEVIK.SMS.Entity.Common;
-using PELNEVIK.Libs.Core.ExcelSerialize;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using UserCode = PELNEVIK.SMS.Entity.IXLELIA.UserCode;
 

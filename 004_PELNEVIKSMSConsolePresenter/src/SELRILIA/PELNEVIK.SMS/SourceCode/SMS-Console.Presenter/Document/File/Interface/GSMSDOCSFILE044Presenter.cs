@@ -8,7 +8,6 @@ using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;
 using PELNEVIK.SMS.Console.Presenter.Document.File.Interface;
-using PELNEVIK.Libs.Core.Common.Cache;
 
 namespace PELNEVIK.SMS.Console.Presenter.Document.File.Interface
 {

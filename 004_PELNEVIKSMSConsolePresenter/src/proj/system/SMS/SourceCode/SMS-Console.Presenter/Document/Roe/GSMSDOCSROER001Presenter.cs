@@ -6,10 +6,8 @@ using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Entity;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
-using PELNEVIK.SMS.Help;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 using Newtonsoft.Json;
-using PELNEVIK.Libs.Core.Common.Cache;
 using PELNEVIK.SMS.Console.Presenter.Document.Roe.Interface;
 
 

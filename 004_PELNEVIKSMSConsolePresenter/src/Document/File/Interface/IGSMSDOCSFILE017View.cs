@@ -1,0 +1,6 @@
+namespace PELNEVIK.SMS.Console.Presenter.Document.File.Interface
+{
+    internal interface IGSMSDOCSFILE017View : IGSMSDOCSFILE000View
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PELNEVIK.SMS.Console.Presenter.Document.Interface
+{
+    internal interface IGSMSDOCSSHIP003View
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PELNEVIK.SMS.Console.Presenter.Reports.Interface
+{
+    internal interface IGSMSDOCSRPRT016View
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PELNEVIK.SMS.Console.Presenter.Sales.Interface
+{
+    internal interface IGSMSSALEQUOT011View
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace PELNEVIK.SMS.Console.Presenter.Sales.Interface
+{
+    internal interface IGSMSSALERECP003View
+    {
+    }
+}

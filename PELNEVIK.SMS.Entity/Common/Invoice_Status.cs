@@ -1,0 +1,8 @@
+namespace PELNEVIK.SMS.Entity.Common
+{
+    public enum Invoice_Status
+    {
+        Issue = 1,
+        Cancelled = 2
+    }
+}

@@ -1,0 +1,6 @@
+namespace PELNEVIK.SMS.Entity.Common
+{
+    public enum Invoice_Type
+    {
+    }
+}

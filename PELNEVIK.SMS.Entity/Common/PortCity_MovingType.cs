@@ -1,0 +1,7 @@
+namespace PELNEVIK.SMS.Entity.Common
+{
+    public enum PortCity_MovingType
+    {
+        ByShip = 1
+    }
+}

@@ -1,0 +1,8 @@
+namespace PELNEVIK.SMS.Entity.Common
+{
+    public enum Quotation_Status
+    {
+        Pending = 1,
+        Expire = 2
+    }
+}

@@ -1,0 +1,7 @@
+namespace PELNEVIK.SMS.Entity.Common
+{
+    public enum ReceiptType
+    {
+        InvoiceReceipt = 1
+    }
+}

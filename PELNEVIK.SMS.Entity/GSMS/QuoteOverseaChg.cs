@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.Serialization;
+using PELNEVIK.Libs.Entity;
+
+namespace PELNEVIK.SMS.Entity.GSMS
+{
+    [Serializable]
+    [DataContract]
+    public class QuoteOverseaChg : EntityBase
+    {
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using System.Runtime.Serialization;
+using PELNEVIK.Libs.Entity;
+
+namespace PELNEVIK.SMS.Entity.GSMS
+{
+    [Serializable]
+    [DataContract]
+    public class ROEReportCurrency : EntityBase
+    {
+        private string _LocalCurrency;
+        [DataMember] public string LocalCurrency { get { return _LocalCurrency; } set { if (Equals(_LocalCurrency, value)) return; _LocalCurrency = value; OnPropertyChanged("LocalCurrency"); } }
+        private int? _RateValue;
+        [DataMember] public int? RateValue { get { return _RateValue; } set { if (Equals(_RateValue, value)) return; _RateValue = value; OnPropertyChanged("RateValue"); } }
+        private string _ReportCurrency;
+        [DataMember] public string ReportCurrency { get { return _ReportCurrency; } set { if (Equals(_ReportCurrency, value)) return; _ReportCurrency = value; OnPropertyChanged("ReportCurrency"); } }
+        private byte _isDelete;
+        [DataMember] public byte isDelete { get { return _isDelete; } set { if (Equals(_isDelete, value)) return; _isDelete = value; OnPropertyChanged("isDelete"); } }
+        private string _UserCreate;
+        [DataMember] public string UserCreate { get { return _UserCreate; } set { if (Equals(_UserCreate, value)) return; _UserCreate = value; OnPropertyChanged("UserCreate"); } }
+        private string _UserUpdate;
+        [DataMember] public string UserUpdate { get { return _UserUpdate; } set { if (Equals(_UserUpdate, value)) return; _UserUpdate = value; OnPropertyChanged("UserUpdate"); } }
+        private DateTime? _DateCreate;
+        [DataMember] public DateTime? DateCreate { get { return _DateCreate; } set { if (Equals(_DateCreate, value)) return; _DateCreate = value; OnPropertyChanged("DateCreate"); } }
+        private DateTime? _DateUpdate;
+        [DataMember] public DateTime? DateUpdate { get { return _DateUpdate; } set { if (Equals(_DateUpdate, value)) return; _DateUpdate = value; OnPropertyChanged("DateUpdate"); } }
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Runtime.Serialization;
+using PELNEVIK.Libs.Entity;
+
+namespace PELNEVIK.SMS.Entity.IXLELIA
+{
+    [Serializable]
+    [DataContract]
+    public class EmailTemplate : EntityBase
+    {
+        private string _ContainEmail;
+        [DataMember] public string ContainEmail { get { return _ContainEmail; } set { if (Equals(_ContainEmail, value)) return; _ContainEmail = value; OnPropertyChanged("ContainEmail"); } }
+        private string _EmailCode;
+        [DataMember] public string EmailCode { get { return _EmailCode; } set { if (Equals(_EmailCode, value)) return; _EmailCode = value; OnPropertyChanged("EmailCode"); } }
+        private byte? _EmailType;
+        [DataMember] public byte? EmailType { get { return _EmailType; } set { if (Equals(_EmailType, value)) return; _EmailType = value; OnPropertyChanged("EmailType"); } }
+        private string _NameEmail;
+        [DataMember] public string NameEmail { get { return _NameEmail; } set { if (Equals(_NameEmail, value)) return; _NameEmail = value; OnPropertyChanged("NameEmail"); } }
+        private string _SubjectMail;
+        [DataMember] public string SubjectMail { get { return _SubjectMail; } set { if (Equals(_SubjectMail, value)) return; _SubjectMail = value; OnPropertyChanged("SubjectMail"); } }
+    }
+}

@@ -70,7 +70,7 @@ namespace PELNEVIK.SMS.Services.GateWay.Schema
         [OperationContract] List<HBLCont> HBLCont_GetListForAllocationReport(Guid fileID);
         [OperationContract] string HBL_GetHBLForInvoice();
         [OperationContract] string Hawb_GetHAWBForInvoice();
-        [OperationContract] IList<InvoiceHistory> InvoiceHistory_AutoLoad(Guid iD);
+        [OperationContract] List<InvoiceHistory> InvoiceHistory_AutoLoad(Guid iD);
         [OperationContract] string Invoice_AutoLoadInvoiceListData();
         [OperationContract] Invoice Invoice_CancelInvoice(Guid iD, string canceledReason);
         [OperationContract] Invoice Invoice_CreateNew(Invoice workingInvoice, RunningNumber currentRunningNumber, List<FreightBilling> selectedFreightBillingList, List<FreightBillingDetail> selectedFreightBillingDetailList, List<InvoiceDetail> workingInvoiceDetailList, byte invoiceStatus);

@@ -17,6 +17,8 @@ namespace PELNEVIK.SMS.Tests.Host
 
         public SmsHostFixture()
         {
+            // as Program.Main: service calls made on a WinForms thread hang now and then under Mono otherwise
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             SmsServiceHost.Start(int.Parse(ConfigurationManager.AppSettings["ServicePort"]));
         }
 

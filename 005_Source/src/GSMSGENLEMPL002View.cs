@@ -20,6 +20,7 @@ using PELNEVIK.SMS.Console.View.Common;
 
 using SystemCode = PELNEVIK.SMS.Entity.IXLELIA.SystemCode;
 using SystemCodeType = PELNEVIK.SMS.Entity.Common.SystemCode;
+using DummyData = PELNEVIK.SMS.Console.View.Common.DummyData;
 
 namespace PELNEVIK.SMS.Console.View.General
 {

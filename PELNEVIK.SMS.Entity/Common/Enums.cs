@@ -238,7 +238,7 @@ namespace PELNEVIK.SMS.Entity.Common
     {
         SourceInfo = 1,
         ContactSource = SourceInfo,
-        Location = 2,
+        Location = SourceInfo,
         ApplyForCargoSources = 3,
         CompanyConsignFromList = 4,
         BusinessScope = 5

@@ -380,7 +380,7 @@ namespace PELNEVIK.SMS.Services.Host
             if (value is Guid)
                 return (Guid)value == Guid.Empty;
             if (value is IConvertible)
-                return Convert.ToDecimal(value) == 0;
+                return Convert.ToDecimal(value) <= 0;   // 0 and the presenters' -1 mean "no value"
             return false;
         }
 

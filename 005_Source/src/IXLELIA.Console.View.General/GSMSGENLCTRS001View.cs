@@ -11,6 +11,7 @@ using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.Libs.Core.UI;
 using PELNEVIK.Libs.Core.UI.COne;
+using DummyData = PELNEVIK.SMS.Console.View.Common.DummyData;
 
 namespace PELNEVIK.SMS.Console.View.General
 {

@@ -12,6 +12,7 @@ using PELNEVIK.SMS.Console.View.Common.UI;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Entity.Common;
 using C1.Win.C1Input;
+using DummyData = PELNEVIK.SMS.Console.View.Common.DummyData;
 
 namespace PELNEVIK.SMS.Console.View.General
 {

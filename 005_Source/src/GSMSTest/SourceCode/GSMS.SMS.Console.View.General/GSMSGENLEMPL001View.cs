@@ -29,6 +29,7 @@ using PELNEVIK.SMS.Console.Presenter.IXLELIA.General.Interface;
 using PELNEVIK.SMS.Console.Presenter.General;
 
 using Country = PELNEVIK.SMS.Entity.GSMS.Country;
+using SystemCode = PELNEVIK.SMS.Entity.Common.SystemCode;
 
 #endregion
 

@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using PELNEVIK.Libs.Core.Common;
-using PELNEVIK.Libs.Core.Common.Messaging;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Core.UI;
 using PELNEVIK.Libs.Entity;

@@ -12,6 +12,8 @@ using PELNEVIK.SMS.Console.View.Common;
 using PELNEVIK.SMS.Console.View.Common.UI;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
+using DummyData = PELNEVIK.SMS.Console.View.Common.DummyData;
+using NotifyBox = PELNEVIK.Libs.Core.UI.NotifyBox;
 
 #endregion
 

@@ -14,6 +14,7 @@ using PELNEVIK.SMS.Console.View.Common.UI;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Console.View.Common.DummyData;
 using PELNEVIK.SMS.Entity.Common;
+using NotifyBox = PELNEVIK.Libs.Core.UI.NotifyBox;
 
 namespace PELNEVIK.SMS.Console.View.General
 {

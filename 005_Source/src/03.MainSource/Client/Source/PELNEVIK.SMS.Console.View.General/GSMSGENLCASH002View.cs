@@ -11,7 +11,6 @@ using System.ComponentModel;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Entity.IXLELIA;
 using PELNEVIK.Libs.Entity;
-using PELNEVIK.Libs.Core.Message;
 using PELNEVIK.SMS.Console.View.Common.DummyData;
 using C1.Win.C1Input;
 

@@ -3,7 +3,6 @@ using System.Text;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using PELNEVIK.Libs.Core.Common.Entity;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.Libs.Core.UI;
 using PELNEVIK.Libs.Core.UI.COne;

@@ -9,6 +9,7 @@ using PELNEVIK.SMS.Console.Presenter.IXLELIA.General.Interface;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.IXLELIA;
 using PELNEVIK.SMS.Console.Presenter.General;
+using SystemCode = PELNEVIK.SMS.Entity.Common.SystemCode;
 
 namespace PELNEVIK.SMS.Console.View.General
 {

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using PELNEVIK.Libs.Core.UI;
 using PELNEVIK.SMS.Console.View.Common;
 using PELNEVIK.Libs.Core.Common.Resource;
+using DummyData = PELNEVIK.SMS.Console.View.Common.DummyData;
 namespace PELNEVIK.SMS.Console.View.General
 {
     internal partial class GSMSGENLCTCT003View : SlidingForm

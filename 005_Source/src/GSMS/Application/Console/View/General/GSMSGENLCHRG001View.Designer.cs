@@ -18,6 +18,7 @@ namespace PELNEVIK.SMS.Console.View.General
     using PELNEVIK.SMS.Console.View.Common.UI;
     using PELNEVIK.SMS.Entity.Common;
     using PELNEVIK.SMS.Entity.GSMS;
+    using DummyData = PELNEVIK.SMS.Console.View.Common.DummyData;
 
     internal class GSMSGENLCHRG001View : UserControlBase, IGSMSGENLCHRG001View
     {

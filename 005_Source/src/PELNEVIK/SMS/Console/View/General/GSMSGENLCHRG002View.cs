@@ -20,6 +20,7 @@ using PELNEVIK.Libs.Core.Common.Resource;
 
 using PELNEVIK.SMS.Console.View.Common;
 using PELNEVIK.SMS.Console.View.Common.UI;
+using DummyData = PELNEVIK.SMS.Console.View.Common.DummyData;
 
 
 namespace PELNEVIK.SMS.Console.View.General

@@ -9,6 +9,7 @@ using PELNEVIK.SMS.Console.Presenter.General.Interface;
 using PELNEVIK.SMS.Console.View.Common;
 using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
+using DummyData = PELNEVIK.SMS.Console.View.Common.DummyData;
 
 namespace PELNEVIK.SMS.Console.View.General
 {

@@ -14,6 +14,7 @@ using PELNEVIK.Libs.Core.UI.NotifyBox;
 using PELNEVIK.Libs.Core.Common.Resource;
 using C1.Win.C1FlexGrid;
 using PELNEVIK.SMS.Entity.Common;
+using Region = PELNEVIK.SMS.Entity.GSMS.Region;
 
 namespace PELNEVIK.SMS.Console.View.General
 {

@@ -88,6 +88,12 @@ namespace PELNEVIK.SMS.Console.View.Common
             {
                 return;
             }
+            // Mono fails to remove the selected tab holding the focus, and to show the tab it selects then
+            if (_TabControl.TabCount > 1)
+            {
+                _TabControl.SelectedIndex = _TabControl.SelectedIndex > 0 ? _TabControl.SelectedIndex - 1 : 1;
+            }
+            _TabControl.Focus();
             _TabControl.TabPages.Remove(page);
             page.Dispose();
             FollowActiveTab();

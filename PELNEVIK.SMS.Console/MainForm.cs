@@ -48,7 +48,7 @@ namespace PELNEVIK.SMS.Console
             }
             var menuWindow = new ToolStripMenuItem(ResManager.GetString(ResCategory.Menu, "GSMS_MENU_WINDOW"));
             menuWindow.DropDownItems.Add(new ToolStripMenuItem(ResManager.GetString(ResCategory.Menu, "GSMS_MENU_CLOSETAB"), null,
-                (s, e) => TabManager.CloseActiveTab(), Keys.Control | Keys.F4));
+                (s, e) => TabManager.CloseActiveTab()) { ShortcutKeys = Keys.Control | Keys.F4 });   // Mono drops the constructor's keys
             menuMain.Items.AddRange(new ToolStripItem[] { menuGeneral, menuWindow });
 
             Controls.AddRange(new Control[] { tabMain, leftPanel, toolMain, menuMain });

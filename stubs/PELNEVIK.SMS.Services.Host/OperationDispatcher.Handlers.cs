@@ -37,6 +37,9 @@ namespace PELNEVIK.SMS.Services.Host
                 case "SEmployee_GetUserTypeList":
                     result = new JArray(Table("SystemCode").Where(r => Same(r["SystemCodeType"], (int)PELNEVIK.SMS.Entity.Common.SystemCode.UserType)));
                     return true;
+                case "SEmployee_GetList2":
+                    result = EmployeeList(call);
+                    return true;
                 case "SEmployee_GetInfoById":
                     JObject employee = call.Rows.FirstOrDefault(r => Id(r) == (Guid)call.Args[0]);
                     JObject account = Table("CompanyUser").FirstOrDefault(r => employee != null && Same(r["AccountID"], Id(employee)));
@@ -46,6 +49,36 @@ namespace PELNEVIK.SMS.Services.Host
                     return true;
             }
             return false;
+        }
+
+        /// <summary>
+        /// The employees found by the convention, further filtered by what it can't map (gender, age, birthday month and
+        /// the fields of the employee's sign-in account), each with its account's user type.
+        /// </summary>
+        private static JArray EmployeeList(OperationCall call)
+        {
+            Func<string, object> arg = name => call.Args[Array.FindIndex(call.Parameters, p => p.Name == name)];
+            Func<string, int, bool, bool> within = (name, value, from) => IsEmpty(arg(name)) || (value >= 0 && (from ? value >= (int)arg(name) : value <= (int)arg(name)));
+            JArray rows = new JArray();
+            foreach (JObject row in Query(call).Children<JObject>())
+            {
+                JObject account = Table("CompanyUser").FirstOrDefault(u => Same(u["AccountID"], Id(row)));
+                DateTime? birthday = (DateTime?)row["Dateofbirth"];
+                DateTime today = DateTime.Today;
+                int age = birthday == null ? -1 : today.Year - birthday.Value.Year - (birthday.Value.AddYears(today.Year - birthday.Value.Year) > today ? 1 : 0);
+                int month = birthday == null ? -1 : birthday.Value.Month;
+                if ((IsEmpty(arg("gender")) || Same(row["Sex"], arg("gender"))) && within("ageFrom", age, true) && within("ageTo", age, false)
+                    && within("birthdayFrom", month, true) && within("birthdayto", month, false)
+                    && (IsEmpty(arg("loginAccount")) || (account != null && ((string)account["UserCode"]).IndexOf(((string)arg("loginAccount")).Trim(), StringComparison.OrdinalIgnoreCase) >= 0))
+                    && (IsEmpty(arg("loginStatus")) || (account != null && Same(account["IsLocked"], arg("loginStatus"))))
+                    && (IsEmpty(arg("userType")) || (account != null && Same(account["UserType"], arg("userType")))))
+                {
+                    JObject item = (JObject)row.DeepClone();
+                    item["UserType"] = account == null ? null : account["UserType"];
+                    rows.Add(item);
+                }
+            }
+            return rows;
         }
 
         /// <summary>

@@ -128,6 +128,9 @@ namespace PELNEVIK.SMS.Services.Host
                     return many ? found : found.FirstOrDefault();
                 }
             }
+            string listField = Regex.IsMatch(verb, "^GetList[A-Za-z]+$") ? call.Field(verb.Substring(7)) : null;
+            if (listField != null)
+                return new JArray(call.Rows.Select(r => r[listField]));   // the values in use, as uniqueness sees them
             if (Starts(verb, "Get") || Starts(verb, "AutoLoad") || Starts(verb, "Search"))
                 return Query(call);
             return null;
@@ -146,6 +149,8 @@ namespace PELNEVIK.SMS.Services.Host
             {
                 JObject row = ToRow(call.EntityType, item);
                 int index = call.Rows.FindIndex(r => Id(r) == Id(row) && Id(row) != Guid.Empty);
+                if (index < 0 && input is JArray && IsSet(row[call.Field(_DeletedNames) ?? "IsDeleted"]))
+                    continue;   // a new row of a list marked deleted (removed by the user) is not inserted
                 if (index < 0)
                     row["ID"] = Id(row) == Guid.Empty ? Guid.NewGuid() : Id(row);
                 CheckUnique(call, row);
@@ -264,12 +269,13 @@ namespace PELNEVIK.SMS.Services.Host
                 else
                     filters.Add(new KeyValuePair<string, object>(call.FilterField(parameter.Name), value));
             }
-            filters.RemoveAll(f => f.Key == null || IsEmpty(f.Value));
             string deletedField = call.Field(_DeletedNames);
+            deleted |= filters.Any(f => f.Key != null && f.Key == deletedField && !IsEmpty(f.Value));   // a keyword on the deleted flag
+            filters.RemoveAll(f => f.Key == null || f.Key == deletedField || IsEmpty(f.Value));
             return new JArray(call.Rows.Where(r => IsSet(deletedField == null ? null : r[deletedField]) == deleted
-                && filters.All(f => f.Value is string
+                && filters.GroupBy(f => f.Value).All(g => g.Any(f => f.Value is string   // one value given for several fields: any of them
                     ? r[f.Key] != null && r[f.Key].ToString().IndexOf(((string)f.Value).Trim(), StringComparison.OrdinalIgnoreCase) >= 0
-                    : Same(r[f.Key], f.Value))));
+                    : Same(r[f.Key], f.Value)))));
         }
         #endregion
 
@@ -380,7 +386,7 @@ namespace PELNEVIK.SMS.Services.Host
             if (value is Guid)
                 return (Guid)value == Guid.Empty;
             if (value is IConvertible)
-                return Convert.ToDecimal(value) <= 0;   // 0 and the presenters' -1 mean "no value"
+                return Convert.ToDecimal(value) <= 0 || Convert.ToDecimal(value) == 255;   // 0, the presenters' -1 and 255 ("all") mean "no value"
             return false;
         }
 

@@ -25,6 +25,11 @@ namespace PELNEVIK.Libs.Core.UI
         {
             NotifyBoxHelper.ShowWarning(this, transactionError.Description);
         }
+
+        /// <summary>
+        /// Keeps the designed size: Mono measures the designer font smaller and would shrink the form but not the screens it hosts
+        /// </summary>
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified) { }
         #endregion
     }
 }

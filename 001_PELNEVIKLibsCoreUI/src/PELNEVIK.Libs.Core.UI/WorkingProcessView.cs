@@ -29,6 +29,14 @@ namespace PELNEVIK.Libs.Core.UI
             }
         }
 
+        /// <summary>
+        /// Returns at once without showing the box: Mono's X11 driver breaks when a second thread runs a message loop
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            return DialogResult.None;
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);

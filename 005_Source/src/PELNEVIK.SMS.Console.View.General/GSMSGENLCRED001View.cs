@@ -315,9 +315,6 @@ namespace PELNEVIK.SMS.Console.View.General
         {
             TabManager.LoadTabPageByID(typeof(GSMSGENLCRED002View).FullName,
                 GetType().Namespace, true);
-
-            //Phan quyen toolbar
-            ToolbarManager.EnableToolbarItem(ToolbarActionType.Save, false);
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ namespace PELNEVIK.SMS.Console.View.General
             this.btnSave.Enabled = false;
             this.btnSave.Location = new System.Drawing.Point(147, 7);
             this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new System.Drawing.Size(75, 21);
+            this.btnSave.Size = new System.Drawing.Size(75, 23);
             this.btnSave.TabIndex = 0;
             this.btnSave.Text = "btnSave";
             this.btnSave.UseVisualStyleBackColor = true;
@@ -65,7 +65,7 @@ namespace PELNEVIK.SMS.Console.View.General
             this.btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnClose.Location = new System.Drawing.Point(228, 7);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new System.Drawing.Size(75, 21);
+            this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.TabIndex = 1;
             this.btnClose.Text = "btnClose";
             this.btnClose.UseVisualStyleBackColor = true;

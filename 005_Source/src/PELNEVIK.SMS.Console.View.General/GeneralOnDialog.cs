@@ -38,8 +38,8 @@ namespace PELNEVIK.SMS.Console.View.General
             btnCancel.Click += (s, e) => ucCancelEvent?.Invoke(this);
             btnSave.Click += (s, e) => Save();
             pnlButtons.Controls.AddRange(new Control[] { btnCancel, btnSave });
-            Controls.AddRange(new Control[] { _DetailView, pnlButtons });
             Size = new System.Drawing.Size(_DetailView.Width, _DetailView.Height + 40);
+            Controls.AddRange(new Control[] { _DetailView, pnlButtons });
             _Presenter = new GeneralOnDialogPresenter(this);
         }
         #endregion

@@ -17,8 +17,8 @@ namespace PELNEVIK.SMS.Console.View.General
     {
         #region Private Members
         private GeneralSearchPresenter _Presenter;
-        private readonly ComboBox cbSearchType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 100 };
-        private readonly TextBox txtSearchValue = new TextBox { Width = 250 };
+        private readonly ComboBox cbSearchType = new ComboBox { Name = "cbSearchType", DropDownStyle = ComboBoxStyle.DropDownList, Width = 100 };
+        private readonly TextBox txtSearchValue = new TextBox { Name = "txtSearchValue", Width = 250 };
         private readonly C1FlexGrid grdResult = new C1FlexGrid { Dock = DockStyle.Fill, AutoGenerateColumns = true, AllowEditing = false, SelectionMode = SelectionModeEnum.Row };
 
         /// <summary>

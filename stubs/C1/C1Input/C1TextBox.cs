@@ -38,8 +38,17 @@ namespace C1.Win.C1Input
                     return DBNull.Value;
                 }
             }
-            set { Text = value == null || value is DBNull ? string.Empty : Convert.ToString(value, CultureInfo.CurrentCulture); }
+            set
+            {
+                IFormattable number = value as IFormattable;
+                Text = value == null || value is DBNull ? string.Empty
+                    : number != null && !string.IsNullOrEmpty(CustomFormat) ? number.ToString(CustomFormat, CultureInfo.CurrentCulture)
+                    : Convert.ToString(value, CultureInfo.CurrentCulture);
+            }
         }
+
+        /// <summary>The format a number given as Value is shown with.</summary>
+        public string CustomFormat { get; set; }
 
         public string EditMask { get; set; }
         public VerticalAlignEnum VerticalAlign { get; set; }

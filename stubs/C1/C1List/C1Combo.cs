@@ -49,6 +49,15 @@ namespace C1.Win.C1List
                     _Programmatic = false;
                 }
                 _LastIndex = SelectedIndex;
+                Binding bound = DataBindings["SelectedValue"] ?? DataBindings["Text"];
+                if (bound == null)
+                {
+                    SetIndex(-1);   // a list just bound selects nothing until a value is set
+                }
+                else if (bound.IsBinding)
+                {
+                    bound.ReadValue();   // it keeps showing the bound value
+                }
                 BuildColumns();
             }
         }

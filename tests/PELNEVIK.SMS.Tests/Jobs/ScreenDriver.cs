@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using PELNEVIK.Libs.Core.UI;
@@ -18,6 +19,8 @@ namespace PELNEVIK.SMS.Tests.Jobs
     internal sealed class ScreenDriver : IDisposable
     {
         private readonly Func<IWin32Window, string, string, MessageBoxButtons, MessageBoxIcon, DialogResult> _Show;
+        private readonly List<EventHandler> _Dialogs = new List<EventHandler>();
+        private Exception _DialogError;
 
         public ScreenDriver()
         {
@@ -77,10 +80,66 @@ namespace PELNEVIK.SMS.Tests.Jobs
             return Find<C1FlexGrid>(grid).Rows.Cast<Row>().Select(r => r.DataSource).OfType<T>().ToList();
         }
 
+        /// <summary>Ticks or clears a check box of the active screen and leaves it, so that its binding writes the value.</summary>
+        public void Check(string name, bool value)
+        {
+            CheckBox box = Find<CheckBox>(name);
+            box.Checked = value;
+            foreach (Binding binding in box.DataBindings)
+            {
+                binding.WriteValue();
+            }
+        }
+
+        /// <summary>Ticks the check (delete) column of a data row of a grid, as the user's click does.</summary>
+        public void Mark(string grid, int index)
+        {
+            C1FlexGrid flex = Find<C1FlexGrid>(grid);
+            flex.SetCellCheck(flex.Rows.Fixed + index, flex.Cols["isDelete"].Index, CheckEnum.Checked);
+        }
+
+        /// <summary>The error that the active screen's error provider shows beside a control ("" when none).</summary>
+        public string Error(string name)
+        {
+            FieldInfo field = Screen.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).First(f => f.FieldType == typeof(ErrorProvider));
+            return ((ErrorProvider)field.GetValue(Screen)).GetError(Find<Control>(name));
+        }
+
+        /// <summary>Answers the next dialog of this type that opens (modal): the action fills it and closes it.</summary>
+        public void OnDialog(string type, Action<Form> answer)
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == type && f.Visible);
+                if (dialog != null)
+                {
+                    Application.Idle -= idle;
+                    _Dialogs.Remove(idle);
+                    try
+                    {
+                        answer(dialog);
+                    }
+                    catch (Exception ex)
+                    {
+                        _DialogError = ex;   // thrown by Dispose: the dialog is closed so that the test ends
+                        dialog.Close();
+                    }
+                }
+            };
+            _Dialogs.Add(idle);
+            Application.Idle += idle;
+        }
+
         public void Dispose()
         {
+            _Dialogs.ForEach(idle => Application.Idle -= idle);
             Form.Dispose();
             NotifyBoxHelper.MessageBoxShow = _Show;
+            if (_DialogError != null)
+            {
+                throw new InvalidOperationException("A dialog's answer failed", _DialogError);
+            }
         }
     }
 }

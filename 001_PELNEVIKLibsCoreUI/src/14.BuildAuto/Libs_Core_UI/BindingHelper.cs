@@ -8,6 +8,17 @@ namespace PELNEVIK.Libs.Core.UI
         public static Binding SetUpBinding(this Control ctr, BindingSource source, String propertyName, String dataMember, DataType type = DataType.Auto)
         {
             Binding binding = ctr.DataBindings.Add(propertyName, source, dataMember, true, DataSourceUpdateMode.OnValidation);
+            // Mono's bindings miss a change of the bound entity made in code: show it as .NET does
+            source.ListChanged += (s, e) =>
+            {
+                if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged && e.PropertyDescriptor != null && e.PropertyDescriptor.Name == dataMember && binding.IsBinding)
+                {
+                    binding.ReadValue();
+                }
+            };
+            binding.Parse += ParseBoolToFlag;
+            // Mono's bindings don't store an empty value (DBNull) as null the way .NET does
+            binding.Parse += (s, e) => e.Value = e.Value == DBNull.Value && !e.DesiredType.IsInstanceOfType(e.Value) ? null : e.Value;
             switch (type)
             {
                 case DataType.Integer:
@@ -57,6 +68,16 @@ namespace PELNEVIK.Libs.Core.UI
                 else
                     e.Value = (byte)0;
             }
+        }
+
+        /// <summary>
+        /// A check box bound to a number flag: Mono's binding does not turn the bool into the number as .NET does.
+        /// </summary>
+        private static void ParseBoolToFlag(object sender, ConvertEventArgs e)
+        {
+            Type type = Nullable.GetUnderlyingType(e.DesiredType) ?? e.DesiredType;
+            if (e.Value is bool && type.IsPrimitive && type != typeof(bool))
+                e.Value = Convert.ChangeType(e.Value, type);
         }
 
         private static void ParseValueToString(object sender, ConvertEventArgs e)

@@ -11,6 +11,7 @@ namespace PELNEVIK.Libs.Core.UI.COne
         public static void FormatNumericTextbox<T>(this C1TextBox txt, string format)
         {
             txt.DataType = typeof(T);
+            txt.CustomFormat = format;
             txt.MaxLength = format.Length;
             txt.TextAlign = HorizontalAlignment.Right;
             txt.KeyPress -= OnNumericKeyPress;

@@ -47,8 +47,8 @@ namespace PELNEVIK.Libs.Entity.Enums
         No = 2,
         Ok = 3,
         Cancel = 4,
-        OK = Ok,
-        Accept = Ok
+        OK = Yes,
+        Accept = Yes
     }
     public enum NotifyType
     {

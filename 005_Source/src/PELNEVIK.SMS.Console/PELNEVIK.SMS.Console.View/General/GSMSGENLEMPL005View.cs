@@ -275,7 +275,7 @@ namespace PELNEVIK.SMS.Console.View.General
             BindingHelper.SetUpBinding(txtTitle, _AccountBindingSource, "Text", "Title", BindingHelper.DataType.String);
 
             BindingHelper.SetUpBinding(cboUsertype, _AccountBindingSource, "SelectedValue", "UserType", BindingHelper.DataType.Integer);
-            BindingHelper.SetUpBinding(chkForceChangePass, _AccountBindingSource, "Checked", "ForceChangePassword", BindingHelper.DataType.Integer);
+            BindingHelper.SetUpBinding(chkForceChangePass, _AccountBindingSource, "Checked", "ForceChangePassword", BindingHelper.DataType.Byte);
             BindingHelper.SetUpBinding(cboStatus, _AccountBindingSource, "SelectedValue", "Status", BindingHelper.DataType.Integer);
             BindingHelper.SetUpBinding(cboLocked, _AccountBindingSource, "SelectedValue", "IsLocked", BindingHelper.DataType.Integer);
         }

@@ -1,0 +1,254 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using PELNEVIK.Libs.Core.Common.Exceptions;
+using PELNEVIK.Libs.Core.UI.COne;
+using PELNEVIK.SMS.Console.View.Common;
+using PELNEVIK.SMS.Entity.GSMS;
+using PELNEVIK.SMS.Entity.IXLELIA;
+using PELNEVIK.SMS.Tests.Host;
+using Xunit;
+using ContactRow = PELNEVIK.SMS.Entity.GSMS.Contact;
+using UserCodeRow = PELNEVIK.SMS.Entity.IXLELIA.UserCode;
+
+namespace PELNEVIK.SMS.Tests.Jobs.Contact
+{
+    [Collection(SmsHostFixture.Collection)]
+    public class ContactJobTests
+    {
+        [Fact]
+        public void Contact_RefusedWhenIncomplete_FoundDeletedUndeletedViewedAndEdited()
+        {
+            using (var driver = new ScreenDriver())
+            {
+                driver.Open("GSMSGENLCTCT002View");
+                driver.Click("New");
+                Create(driver, "JTC1", "", false);
+                driver.Click("Save");
+                Assert.NotEmpty(driver.Error("txtContactName"));
+                driver.Type("txtContactName", "Job trader one");
+                driver.Click("Save");
+                driver.Click("New");
+                Create(driver, "JTC2", "Job trader two");
+                Create(driver, "JTC1", "Job trader copy");
+                Assert.Equal(new[] { "Some data is missing or invalid. Please check the highlighted fields.", "Saved successfully.",
+                    "Saved successfully.", "The code 'JTC1' already exists." }, driver.Messages);
+
+                driver.Open("GSMSGENLCTCT002View");
+                driver.Type("txtContactName", "job trader");
+                Assert.Equal(new[] { "JTC1", "JTC2" }, Search(driver));
+                driver.Mark("grdContactList", driver.Rows<ContactRow>("grdContactList").FindIndex(c => c.ContactCode == "JTC1"));
+                driver.Click("Delete");
+                driver.Find<CheckBox>("chkShowMarkDeletedData").Checked = true;
+                Assert.Equal(new[] { "JTC1" }, Search(driver));
+                driver.Mark("grdContactList", 0);
+                driver.Click("Undelete");
+                driver.Find<CheckBox>("chkShowMarkDeletedData").Checked = false;
+                Assert.Equal(new[] { "JTC1", "JTC2" }, Search(driver));
+
+                Select(driver, "grdContactList", (ContactRow c) => c.ContactCode == "JTC2");
+                driver.Click("View");
+                Assert.StartsWith("Created by admin", driver.Find<Label>("lblUserCreate").Text);
+                driver.Type("txtContactName", "Job trader two edited");
+                driver.Click("Save");
+                driver.Open("GSMSGENLCTCT002View");
+                driver.Type("txtContactName", "two edited");
+                Assert.Equal(new[] { "JTC2" }, Search(driver));
+            }
+        }
+
+        [Fact]
+        public void ContactDialogs_DetailGroupAddressSourceAndInitiator_AreSavedWithTheContact()
+        {
+            using (var driver = new ScreenDriver())
+            {
+                driver.Open("GSMSGENLCGRP001View");
+                driver.Click("New");
+                driver.Type("txtGroupCode", "JTG9");
+                driver.Type("txtGroupName", "Dialog group");
+                driver.Click("Save");
+                driver.Open("GSMSGENLCTCT002View");
+                driver.Click("New");
+                Create(driver, "JTC9", "Dialog trader", false);
+                driver.OnDialog("GSMSGENLCTCT004View", f => Answer(f, "txtContactTitle", "Mr", "txtContactFullName", "Jon Doe"));
+                driver.Find<Button>("btnAddDetail").PerformClick();
+                driver.OnDialog("GSMSGENLCTCT005View", f =>
+                {
+                    CheckedListBox groups = Find<CheckedListBox>(f, "lstGroup");
+                    groups.SetItemChecked(groups.Items.Cast<GroupOfContact>().ToList().FindIndex(g => g.GroupCode == "JTG9"), true);
+                    Answer(f);
+                });
+                driver.Find<Button>("btnSelectgroup").PerformClick();
+                driver.OnDialog("GSMSGENLCTCT003View", f => Answer(f, "txtContactStreet", "1 Quay St", "txtContactCity", "Bergen"));
+                Invoke(driver.Find<LinkLabel>("lnkAddress"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                Assert.Equal("1 Quay St, Bergen", driver.Find<Control>("txtContactAddress").Text);
+                driver.OnDialog("GSMSGENLCTCT010View", f =>
+                {
+                    Find<Button>(f, "btnAdd").PerformClick();
+                    C1FlexGrid codes = Find<C1FlexGrid>(f, "grdUserCode");
+                    UserCodeRow code = (UserCodeRow)codes.Rows[codes.Row].DataSource;
+                    code.Code = "JTFAIR";
+                    code.Name = "Job trade fair";
+                    Answer(f);
+                });
+                C1ComboEx source = driver.Find<C1ComboEx>("cboContactSource");
+                ((EventHandler)typeof(C1ComboEx).GetField("OptionLinkClick", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(source))(source, EventArgs.Empty);
+                Assert.Equal("Job trade fair", driver.Find<C1ComboEx>("cboContactSource").Text);
+                driver.OnDialog("DialogGeneralSearch", f =>
+                {
+                    C1FlexGrid employees = All(f).OfType<C1FlexGrid>().Single();
+                    employees.Row = employees.Rows.Cast<Row>().ToList().FindIndex(r => r.DataSource is SEmployee && ((SEmployee)r.DataSource).EmployeeCode == "ADMIN");
+                    All(f).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                });
+                driver.Find<Button>("btnInitiatedby").PerformClick();
+                driver.Click("Save");
+
+                driver.Screen.LoadData(Saved(driver).ID);
+                ContactRow saved = Saved(driver);
+                Assert.Equal(new[] { "Mr Jon Doe" }, driver.Rows<ContactDetail>("grdContact").Select(d => d.Title + " " + d.FullName));
+                Assert.Equal("Group:Dialog group", driver.Find<Label>("lblGroup").Text);
+                Assert.Single((System.Collections.IList)driver.Screen.GetType().GetProperty("GroupMemberList").GetValue(driver.Screen, null));
+                Assert.Equal(new object[] { "1 Quay St, Bergen", "Job trade fair", "Administrator" }, new object[] { saved.Address, saved.SoureInfoID, saved.InitialByName });
+            }
+        }
+
+        [Fact]
+        public void Approve_WithoutTypingConfirm_IsRefused()
+        {
+            using (var driver = new ScreenDriver())
+            {
+                driver.Open("GSMSGENLCTCT002View");
+                driver.Click("New");
+                Exception refused = null;
+                driver.OnDialog("GSMSGENLCTCT012View", f =>
+                {
+                    refused = Record.Exception(() => Find<Button>(f, "btnConfirm").PerformClick());
+                    PELNEVIK.Libs.Core.UI.WorkingProcessHelper.Close();   // as the shell does on an error
+                    Find<Button>(f, "btnCancel").PerformClick();
+                });
+                driver.Find<Button>("btnApprove").PerformClick();
+                Assert.Equal("txtConfirm", ((PelnevikException)refused).TransactionError.ErrorsList.Single().ControlCauseError);
+            }
+        }
+
+        [Fact]
+        public void QuickCreate_SavesTheContact()
+        {
+            using (var driver = new ScreenDriver())
+            {
+                TabManager.LoadTabPageByID("PELNEVIK.SMS.Console.View.General.GSMSGENLCTCT011View", "PELNEVIK.SMS.Console.View.General");
+                Create(driver, "JTQ1", "Quick trader", false);
+                driver.Screen.SaveData();
+                driver.Open("GSMSGENLCTCT002View");
+                driver.Type("txtContactCode", "JTQ1");
+                Assert.Equal(new[] { "JTQ1" }, Search(driver));
+            }
+        }
+
+        [Fact]
+        public void ContactGroup_RefusedWhenIncomplete_FoundDeletedUndeletedViewedAndEdited()
+        {
+            using (var driver = new ScreenDriver())
+            {
+                driver.Open("GSMSGENLCGRP001View");
+                driver.Click("New");
+                driver.Type("txtGroupCode", "JTG1");
+                driver.Click("Save");
+                Assert.NotEmpty(driver.Error("txtGroupName"));
+                driver.Type("txtGroupName", "Job group one");
+                driver.Click("Save");
+                driver.Click("New");
+                driver.Type("txtGroupCode", "JTG2");
+                driver.Type("txtGroupName", "Job group two");
+                driver.Click("Save");
+                driver.Click("New");
+                driver.Type("txtGroupCode", "JTG1");
+                driver.Type("txtGroupName", "Job group copy");
+                driver.Click("Save");
+                Assert.Equal("The code 'JTG1' already exists.", driver.Messages.Last());
+
+                driver.Open("GSMSGENLCGRP001View");
+                driver.Type("txtGroupName", "job group");
+                Assert.Equal(new[] { "JTG1", "JTG2" }, Groups(driver));
+                driver.Mark("grdContactGroupList", driver.Rows<GroupOfContact>("grdContactGroupList").FindIndex(g => g.GroupCode == "JTG1"));
+                driver.Click("Delete");
+                driver.Find<CheckBox>("chkShowMarkDeletedData").Checked = true;
+                Assert.Equal(new[] { "JTG1" }, Groups(driver));
+                driver.Mark("grdContactGroupList", 0);
+                driver.Click("Undelete");
+                driver.Find<CheckBox>("chkShowMarkDeletedData").Checked = false;
+                Assert.Equal(new[] { "JTG1", "JTG2" }, Groups(driver));
+
+                Select(driver, "grdContactGroupList", (GroupOfContact g) => g.GroupCode == "JTG2");
+                driver.Click("View");
+                driver.Type("txtGroupNote", "edited note");
+                driver.Click("Save");
+                driver.Open("GSMSGENLCGRP001View");
+                driver.Type("txtGroupNote", "edited");
+                Assert.Equal(new[] { "JTG2" }, Groups(driver));
+            }
+        }
+
+        private static void Create(ScreenDriver driver, string code, string name, bool save = true)
+        {
+            driver.Type("txtContactCode", code);
+            driver.Type("txtContactName", name);
+            driver.Type("txtContactAccCode", "AC" + code);
+            if (save)
+            {
+                driver.Click("Save");
+                driver.Click("New");
+            }
+        }
+
+        private static string[] Search(ScreenDriver driver)
+        {
+            driver.Click("Search");
+            return driver.Rows<ContactRow>("grdContactList").Select(c => c.ContactCode).OrderBy(c => c).ToArray();
+        }
+
+        private static string[] Groups(ScreenDriver driver)
+        {
+            driver.Click("Search");
+            return driver.Rows<GroupOfContact>("grdContactGroupList").Select(g => g.GroupCode).OrderBy(c => c).ToArray();
+        }
+
+        private static void Select<T>(ScreenDriver driver, string grid, Func<T, bool> row)
+        {
+            C1FlexGrid flex = driver.Find<C1FlexGrid>(grid);
+            flex.Row = flex.Rows.Cast<Row>().ToList().FindIndex(r => r.DataSource is T && row((T)r.DataSource));
+        }
+
+        private static ContactRow Saved(ScreenDriver driver)
+        {
+            return (ContactRow)driver.Screen.GetType().GetProperty("WorkingContact").GetValue(driver.Screen, null);
+        }
+
+        private static T Find<T>(Control form, string name) where T : Control
+        {
+            return form.Controls.Find(name, true).OfType<T>().Single();
+        }
+
+        /// <summary>Fills a dialog's text boxes (name, text, ...) and clicks its OK button.</summary>
+        private static void Answer(Form dialog, params string[] fields)
+        {
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                Find<Control>(dialog, fields[i]).Text = fields[i + 1];
+            }
+            Find<Button>(dialog, "btnOK").PerformClick();
+        }
+
+        private static Control[] All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
+        }
+
+        private static void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+    }
+}

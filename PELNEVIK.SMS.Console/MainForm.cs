@@ -31,6 +31,8 @@ namespace PELNEVIK.SMS.Console
         public MainForm(string companyName)
         {
             Text = string.Format("{0} - {1}", ResManager.GetString(ResCategory.Main, "GSMS_MAIN_TITLE"), companyName);
+            // the screens' buttons are sized for Microsoft Sans Serif: Arial keeps their text visible where that font is missing
+            Font = new System.Drawing.Font("Arial", 8.25F);
             WindowState = FormWindowState.Maximized;
             Width = 1100;
             Height = 700;

@@ -10,6 +10,14 @@ namespace PELNEVIK.Libs.Core.UI
     /// </summary>
     public class FormBase : Form
     {
+        #region Constructor
+        public FormBase()
+        {
+            // the dialogs' buttons are sized for Microsoft Sans Serif: Arial keeps their text visible where that font is missing
+            Font = new Font("Arial", 8.25F);
+        }
+        #endregion
+
         #region Property
         public Color BackgroundColor
         {

@@ -46,7 +46,7 @@ namespace PELNEVIK.SMS.Console.View.Common
 
         public static void Expand(LeftPanel panel)
         {
-            panel.Expand();
+            panel.Visible = true;
         }
 
         private static void OpenLink(string tabId, string assembly, bool isNew)

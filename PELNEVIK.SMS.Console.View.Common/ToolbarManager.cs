@@ -22,7 +22,7 @@ namespace PELNEVIK.SMS.Console.View.Common
         #region Private Members
         private static XElement _Schema;
         private static ToolStrip _ToolStrip;
-        private static readonly Dictionary<ToolbarActionType, string> Hooks = new Dictionary<ToolbarActionType, string>
+        private static readonly Dictionary<ToolbarActionType, string> _Hooks = new Dictionary<ToolbarActionType, string>
         {
             { ToolbarActionType.New, "CreateNew" }, { ToolbarActionType.Save, "SaveData" }, { ToolbarActionType.Copy, "CopyData" },
             { ToolbarActionType.Delete, "DeleteData" }, { ToolbarActionType.Undelete, "UndeleteData" }, { ToolbarActionType.Search, "SearchData" },
@@ -77,7 +77,7 @@ namespace PELNEVIK.SMS.Console.View.Common
             string hook;
             if (view != null)
             {
-                Run(() => view.RunAction(Hooks.TryGetValue(action, out hook) ? hook : actionName));
+                Run(() => view.RunAction(_Hooks.TryGetValue(action, out hook) ? hook : actionName));
             }
         }
 

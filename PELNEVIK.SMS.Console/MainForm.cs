@@ -17,7 +17,7 @@ namespace PELNEVIK.SMS.Console
         /// <summary>
         /// Screens of the General menu: the lists, and the contact import.
         /// </summary>
-        private static readonly string[] GeneralScreens =
+        private static readonly string[] _GeneralScreens =
         {
             "GSMSGENLCTRY001View", "GSMSGENLREGN001View", "GSMSGENLPORT001View", "GSMSGENLCURR001View",
             "GSMSGENLCTRS001View", "GSMSGENLCTRT001View", "GSMSGENLCOMM001View", "GSMSGENLPKGS001View",
@@ -43,7 +43,7 @@ namespace PELNEVIK.SMS.Console
             var menuMain = new MenuStrip { Name = "menuMain" };
 
             var menuGeneral = new ToolStripMenuItem(ResManager.GetString(ResCategory.Menu, "GSMS_MENU_GENERAL"));
-            foreach (string screen in GeneralScreens)
+            foreach (string screen in _GeneralScreens)
             {
                 string view = screen;
                 menuGeneral.DropDownItems.Add(new ToolStripMenuItem(ResManager.GetString(ResCategory.Menu, view), null, (s, e) => OpenScreen(view), "mnu" + view));

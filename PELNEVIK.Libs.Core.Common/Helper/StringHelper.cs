@@ -15,25 +15,25 @@ namespace PELNEVIK.Libs.Core.Common.Helper
         /// </summary>
         public const string DefaultCodePattern = @"[^a-zA-Z0-9_\-/\\]";
 
-        private const int PasswordMinLength = 6;
+        private const int PASSWORD_MIN_LENGTH = 6;
 
         private static readonly string[] _BannedPasswords = { "123456", "12345678", "123456789", "password", "password1", "abc123", "qwerty", "qwerty123", "123abc", "admin123" };
 
         // TCVN3 (ABC) letters, and the Unicode letters at the same place
-        private const string TCVN3Chars = "µ¸¶·¹¨»¾¼½Æ©ÇÊÈÉËÌÐÎÏÑªÒÕÓÔÖ×ÝØÜÞßãáâä«åèæçé¬êíëìîïóñòô\u00adõøö÷ùúýûüþ®¡¢§£¤¥¦";
-        private const string TCVN3Unicode = "àáảãạăằắẳẵặâầấẩẫậèéẻẽẹêềếểễệìíỉĩịòóỏõọôồốổỗộơờớởỡợùúủũụưừứửữựỳýỷỹỵđĂÂĐÊÔƠƯ";
+        private const string TCVN3_CHARS = "µ¸¶·¹¨»¾¼½Æ©ÇÊÈÉËÌÐÎÏÑªÒÕÓÔÖ×ÝØÜÞßãáâä«åèæçé¬êíëìîïóñòô\u00adõøö÷ùúýûüþ®¡¢§£¤¥¦";
+        private const string TCVN3_UNICODE = "àáảãạăằắẳẵặâầấẩẫậèéẻẽẹêềếểễệìíỉĩịòóỏõọôồốổỗộơờớởỡợùúủũụưừứửữựỳýỷỹỵđĂÂĐÊÔƠƯ";
 
         // VNI-Windows letters written with one character
-        private const string VNILetters = "ôöÔÖñÑæóòÆÓÒîÎ";
-        private const string VNILettersUnicode = "ơưƠƯđĐỉĩịỈĨỊỵỴ";
+        private const string VNI_LETTERS = "ôöÔÖñÑæóòÆÓÒîÎ";
+        private const string VNI_LETTERS_UNICODE = "ơưƠƯđĐỉĩịỈĨỊỵỴ";
 
         // VNI-Windows marks written after the vowel, as combining marks (tone: grave, acute, hook, tilde, dot below)
-        private const string VNIToneMarks = "øùûõïØÙÛÕÏ";
-        private const string ToneCombining = "\u0300\u0301\u0309\u0303\u0323";
+        private const string VNI_TONE_MARKS = "øùûõïØÙÛÕÏ";
+        private const string TONE_COMBINING = "\u0300\u0301\u0309\u0303\u0323";
         // circumflex alone, then with each tone (grave, acute, hook, tilde, dot below)
-        private const string VNICircumflexMarks = "âàáåãäÂÀÁÅÃÄ";
+        private const string VNI_CIRCUMFLEX_MARKS = "âàáåãäÂÀÁÅÃÄ";
         // breve alone, then with each tone
-        private const string VNIBreveMarks = "êèéúüëÊÈÉÚÜË";
+        private const string VNI_BREVE_MARKS = "êèéúüëÊÈÉÚÜË";
 
         #endregion
 
@@ -49,7 +49,7 @@ namespace PELNEVIK.Libs.Core.Common.Helper
 
         public static ValidateException ValidatePassword(string password)
         {
-            if (string.IsNullOrEmpty(password) || password.Length < PasswordMinLength
+            if (string.IsNullOrEmpty(password) || password.Length < PASSWORD_MIN_LENGTH
                 || !password.Any(char.IsLetter) || !password.Any(char.IsDigit))
                 return ValidateException.PasswordTooweak;
             if (_BannedPasswords.Contains(password.ToLowerInvariant()))
@@ -98,8 +98,8 @@ namespace PELNEVIK.Libs.Core.Common.Helper
             var result = new StringBuilder(value.Length);
             foreach (char c in value)
             {
-                int index = TCVN3Chars.IndexOf(c);
-                result.Append(index < 0 ? c : TCVN3Unicode[index]);
+                int index = TCVN3_CHARS.IndexOf(c);
+                result.Append(index < 0 ? c : TCVN3_UNICODE[index]);
             }
             return result.ToString();
         }
@@ -122,8 +122,8 @@ namespace PELNEVIK.Libs.Core.Common.Helper
                 }
                 else
                 {
-                    int index = VNILetters.IndexOf(c);
-                    result.Append(index < 0 ? c : VNILettersUnicode[index]);
+                    int index = VNI_LETTERS.IndexOf(c);
+                    result.Append(index < 0 ? c : VNI_LETTERS_UNICODE[index]);
                 }
                 last = result[result.Length - 1];
             }
@@ -140,15 +140,15 @@ namespace PELNEVIK.Libs.Core.Common.Helper
         /// </summary>
         private static string GetVNIMarks(char c, char vowel)
         {
-            int index = VNIToneMarks.IndexOf(c);
+            int index = VNI_TONE_MARKS.IndexOf(c);
             if (index >= 0)
-                return ToneCombining[index % 5].ToString();
-            index = VNICircumflexMarks.IndexOf(c);
+                return TONE_COMBINING[index % 5].ToString();
+            index = VNI_CIRCUMFLEX_MARKS.IndexOf(c);
             if (index >= 0 && "aeo".IndexOf(vowel) >= 0)
-                return "\u0302" + (index % 6 == 0 ? "" : ToneCombining[index % 6 - 1].ToString());
-            index = VNIBreveMarks.IndexOf(c);
+                return "\u0302" + (index % 6 == 0 ? "" : TONE_COMBINING[index % 6 - 1].ToString());
+            index = VNI_BREVE_MARKS.IndexOf(c);
             if (index >= 0 && vowel == 'a')
-                return "\u0306" + (index % 6 == 0 ? "" : ToneCombining[index % 6 - 1].ToString());
+                return "\u0306" + (index % 6 == 0 ? "" : TONE_COMBINING[index % 6 - 1].ToString());
             return null;
         }
 

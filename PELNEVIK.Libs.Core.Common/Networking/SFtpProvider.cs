@@ -38,8 +38,6 @@ namespace PELNEVIK.Libs.Core.Common.Networking
         {
             get
             {
-                if (_Client == null)
-                    throw new InvalidOperationException("SetupEnviroment must be called first.");
                 if (!_Client.IsConnected)
                     _Client.Connect();
                 return _Client;

@@ -19,7 +19,7 @@ namespace PELNEVIK.Libs.Core.Common.Resource
         public static string GetString(ResCategory category, string key)
         {
             string text;
-            return key != null && _Texts.Value.TryGetValue(category + "|" + key, out text) ? text : key;
+            return _Texts.Value.TryGetValue(category + "|" + key, out text) ? text : key;
         }
 
         private static Dictionary<string, string> LoadTexts()

@@ -14,7 +14,7 @@ namespace PELNEVIK.Libs.Core.Common.Sercurity
         public CustomPrincipal(UserBase user, List<ProfileConfigBase> profileConfigs, List<string> roles)
         {
             Identity = new CustomIdentity(user);
-            _Roles = roles ?? new List<string>();
+            _Roles = roles;
         }
 
         public IIdentity Identity { get; private set; }

@@ -17,7 +17,7 @@ namespace PELNEVIK.SMS.Console.View.Common.UI
             Padding = new Padding(6);
         }
 
-        public LinkLabel AddLink(string text, bool current, Action click)
+        public void AddLink(string text, bool current, Action click)
         {
             var link = new LinkLabel { Text = text, AutoSize = true, Margin = new Padding(3, 6, 3, 0) };
             if (current)
@@ -26,7 +26,6 @@ namespace PELNEVIK.SMS.Console.View.Common.UI
             }
             link.LinkClicked += (s, e) => click();
             Controls.Add(link);
-            return link;
         }
 
         public void ClearAllLink()
@@ -35,11 +34,6 @@ namespace PELNEVIK.SMS.Console.View.Common.UI
             {
                 Controls[0].Dispose();
             }
-        }
-
-        public void Expand()
-        {
-            Visible = true;
         }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for Microsoft ReportViewer (WinForms): only what ReportHelper calls. No report renderer is rebuilt:
-// the report keeps its definition, data sources and parameters, and Render("PDF") writes a plain PDF listing
-// the report name and the bound rows.
+// the report keeps its definition and data sources, and Render("PDF") writes a plain PDF listing the report name
+// and the bound rows.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -14,7 +14,7 @@ using System.Xml.Linq;
 
 namespace Microsoft.Reporting.WinForms
 {
-    public enum ProcessingMode { Local, Remote }
+    public enum ProcessingMode { Local }
 
     public class ReportViewer : Control
     {
@@ -38,26 +38,14 @@ namespace Microsoft.Reporting.WinForms
 
     public class ReportDataSource
     {
-        public ReportDataSource(string name, object value)
-        {
-            Name = name;
-            Value = value;
-        }
-
-        public string Name { get; set; }
-        public object Value { get; set; }
-    }
-
-    public class ReportParameter
-    {
-        public ReportParameter(string name, string value)
+        public ReportDataSource(string name, DataTable value)
         {
             Name = name;
             Value = value;
         }
 
         public string Name { get; private set; }
-        public string Value { get; private set; }
+        public DataTable Value { get; private set; }
     }
 
     public class ReportDataSourceCollection : Collection<ReportDataSource>
@@ -66,75 +54,44 @@ namespace Microsoft.Reporting.WinForms
 
     public class LocalReport
     {
-        private readonly Dictionary<string, string> _Parameters = new Dictionary<string, string>();
         private XDocument _Definition;
+        private string _Name;
 
         public LocalReport()
         {
             DataSources = new ReportDataSourceCollection();
         }
 
-        public string ReportPath { get; set; }
         public ReportDataSourceCollection DataSources { get; private set; }
 
         public void LoadReportDefinition(Stream stream)
         {
             _Definition = XDocument.Load(stream);
-            FileStream file = stream as FileStream;
-            if (file != null)
-            {
-                ReportPath = file.Name;
-            }
+            _Name = Path.GetFileNameWithoutExtension(((FileStream)stream).Name);
         }
 
         /// <summary>The DataSet names the report definition declares.</summary>
         public IList<string> GetDataSourceNames()
         {
-            XDocument definition = _Definition ?? (File.Exists(ReportPath) ? XDocument.Load(ReportPath) : null);
-            if (definition == null)
-            {
-                return new List<string>();
-            }
-            return definition.Descendants().Where(e => e.Name.LocalName == "DataSet")
+            return _Definition.Descendants().Where(e => e.Name.LocalName == "DataSet")
                 .Select(e => (string)e.Attribute("Name")).Where(n => n != null).ToList();
         }
 
-        public void SetParameters(IEnumerable<ReportParameter> parameters)
-        {
-            foreach (ReportParameter parameter in parameters)
-            {
-                _Parameters[parameter.Name] = parameter.Value;
-            }
-        }
-
-        /// <summary>Only "PDF": a PDF listing the report name, parameters and each data source's rows.</summary>
+        /// <summary>Called with "PDF": a PDF listing the report name and each data source's rows.</summary>
         public byte[] Render(string format)
         {
-            if (!string.Equals(format, "PDF", StringComparison.OrdinalIgnoreCase))
-            {
-                throw new NotSupportedException(format);
-            }
             return Pdf(Lines());
         }
 
         internal List<string> Lines()
         {
-            List<string> lines = new List<string> { string.IsNullOrEmpty(ReportPath) ? "Report" : Path.GetFileNameWithoutExtension(ReportPath), string.Empty };
-            lines.AddRange(_Parameters.Select(p => p.Key + ": " + p.Value));
+            List<string> lines = new List<string> { _Name, string.Empty };
             foreach (ReportDataSource source in DataSources)
             {
                 lines.Add(string.Empty);
                 lines.Add(source.Name);
-                DataTable table = source.Value as DataTable;
-                if (table != null)
-                {
-                    lines.Add(string.Join(" | ", table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
-                    lines.AddRange(table.Rows.Cast<DataRow>().Select(r => string.Join(" | ", r.ItemArray.Select(Convert.ToString))));
-                }
-                else if (source.Value is System.Collections.IEnumerable)
-                {
-                    lines.AddRange(((System.Collections.IEnumerable)source.Value).Cast<object>().Select(Convert.ToString));
-                }
+                lines.Add(string.Join(" | ", source.Value.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
+                lines.AddRange(source.Value.Rows.Cast<DataRow>().Select(r => string.Join(" | ", r.ItemArray.Select(Convert.ToString))));
             }
             return lines;
         }

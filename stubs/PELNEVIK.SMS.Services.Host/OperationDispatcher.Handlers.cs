@@ -20,10 +20,10 @@ namespace PELNEVIK.SMS.Services.Host
             switch (call.Name)
             {
                 case "CompanyUser_SignIn":
-                    result = SignIn(call, (string)call.Args[0], (string)call.Args[1]);
+                    result = SignIn((string)call.Args[0], (string)call.Args[1]);
                     return true;
                 case "CompanyUser_ChangePassword":
-                    JObject user = SignIn(call, (string)call.Args[0], (string)call.Args[1]);
+                    JObject user = SignIn((string)call.Args[0], (string)call.Args[1]);
                     user["Password"] = (string)call.Args[2];
                     Secure(call, user, null);
                     user["ForceChangePassword"] = 0;
@@ -84,7 +84,7 @@ namespace PELNEVIK.SMS.Services.Host
         /// <summary>
         /// The user with this code and password; refuses an unknown user or a wrong password.
         /// </summary>
-        private static JObject SignIn(OperationCall call, string userName, string password)
+        private static JObject SignIn(string userName, string password)
         {
             JObject user = Table("CompanyUser").FirstOrDefault(u => string.Equals((string)u["UserCode"], (userName ?? string.Empty).Trim(), StringComparison.OrdinalIgnoreCase)
                 && !_DeletedNames.Any(name => IsSet(u[name])));

@@ -26,11 +26,11 @@ namespace PELNEVIK.SMS.Services.Host
             .Where(t => t.IsClass && t.IsPublic).ToLookup(t => t.Name, StringComparer.OrdinalIgnoreCase);
         private static readonly JsonSerializer _Serializer = JsonSerializer.Create(new JsonSerializerSettings() { ReferenceLoopHandling = ReferenceLoopHandling.Ignore });
 
-        private static readonly string[] _DeletedNames = { "IsDeleted", "Deleted", "IsDelete", "IsMarkDelete", "MarkDelete", "DelFlag", "DeleteFlag" };
-        private static readonly string[] _UserCreateNames = { "UserCreate", "CreatedBy", "CreateBy", "CreatedUser", "CreateUser", "UserCreated" };
-        private static readonly string[] _DateCreateNames = { "DateCreate", "CreatedDate", "CreateDate", "DateCreated", "CreatedOn" };
-        private static readonly string[] _UserUpdateNames = { "UserUpdate", "UpdatedBy", "UpdateBy", "UpdatedUser", "UpdateUser", "UserUpdated", "ModifiedBy" };
-        private static readonly string[] _DateUpdateNames = { "DateUpdate", "UpdatedDate", "UpdateDate", "DateUpdated", "ModifiedDate", "UpdatedOn" };
+        private static readonly string[] _DeletedNames = { "IsDelete" };
+        private static readonly string[] _UserCreateNames = { "UserCreate" };
+        private static readonly string[] _DateCreateNames = { "DateCreate" };
+        private static readonly string[] _UserUpdateNames = { "UserUpdate" };
+        private static readonly string[] _DateUpdateNames = { "DateUpdate" };
         #endregion
 
         #region Public Methods
@@ -99,11 +99,11 @@ namespace PELNEVIK.SMS.Services.Host
         {
             string verb = call.Verb;
             Match getBy = Regex.Match(verb, "^Get[A-Za-z]*?By([A-Za-z]+)$");
-            if (Starts(verb, "CreateNew") || Starts(verb, "ContinueCreate") || Starts(verb, "Insert") || Starts(verb, "Update") || Starts(verb, "Save"))
+            if (Starts(verb, "CreateNew") || Starts(verb, "ContinueCreate") || Starts(verb, "Update") || Starts(verb, "Save"))
                 return Save(call);
             if (Is(verb, "SoftDelete") || Is(verb, "Undelete"))
             {
-                string field = call.Field(_DeletedNames) ?? "IsDeleted";
+                string field = call.Field(_DeletedNames) ?? "IsDelete";
                 foreach (JObject row in call.Rows.Where(r => call.Ids().Contains(Id(r))))
                 {
                     row[field] = Flag(call.PropertyType(field), Is(verb, "SoftDelete"));
@@ -149,7 +149,7 @@ namespace PELNEVIK.SMS.Services.Host
             {
                 JObject row = ToRow(call.EntityType, item);
                 int index = call.Rows.FindIndex(r => Id(r) == Id(row) && Id(row) != Guid.Empty);
-                if (index < 0 && input is JArray && IsSet(row[call.Field(_DeletedNames) ?? "IsDeleted"]))
+                if (index < 0 && input is JArray && IsSet(row[call.Field(_DeletedNames) ?? "IsDelete"]))
                     continue;   // a new row of a list marked deleted (removed by the user) is not inserted
                 if (index < 0)
                     row["ID"] = Id(row) == Guid.Empty ? Guid.NewGuid() : Id(row);

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.Xml;
@@ -44,7 +43,7 @@ namespace PELNEVIK.SMS.Services.Host
                 ReceiveTimeout = TimeSpan.FromMinutes(10)
             };
             // One host per contract: Mono dispatches a second contract's endpoint of the same host to the first one.
-            foreach (Type contract in _Contracts.Where(c => c.GetMethods().Length > 0))
+            foreach (Type contract in _Contracts)
             {
                 ServiceHost host = new ServiceHost(_ServiceType);
                 host.AddServiceEndpoint(contract, binding, string.Format("http://127.0.0.1:{0}/{1}", port, contract.Name));

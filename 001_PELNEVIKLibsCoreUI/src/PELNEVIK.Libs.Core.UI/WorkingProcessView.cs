@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using PELNEVIK.Libs.Core.UI.Properties;
@@ -10,19 +9,16 @@ namespace PELNEVIK.Libs.Core.UI
     /// </summary>
     public class WorkingProcessView : Form
     {
-        private volatile bool _CloseRequested;
-
         public WorkingProcessView()
         {
             InitializeComponent();
         }
 
         /// <summary>
-        /// Closes the box from any thread, also before it is shown
+        /// Closes the box from any thread
         /// </summary>
         public void CloseForm()
         {
-            _CloseRequested = true;
             if (IsHandleCreated)
             {
                 BeginInvoke(new MethodInvoker(Close));
@@ -35,15 +31,6 @@ namespace PELNEVIK.Libs.Core.UI
         public new DialogResult ShowDialog()
         {
             return DialogResult.None;
-        }
-
-        protected override void OnShown(EventArgs e)
-        {
-            base.OnShown(e);
-            if (_CloseRequested)
-            {
-                Close();
-            }
         }
 
         private void InitializeComponent()

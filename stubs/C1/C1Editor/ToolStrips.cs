@@ -1,6 +1,5 @@
 // Stand-in for ComponentOne C1Editor tool strips: only the members this code calls, written from its calls.
 using System;
-using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -40,29 +39,11 @@ namespace C1.Win.C1Editor.ToolStrips
     {
         public C1EditorToolStripMain()
         {
-            AddButton("New", e => e.ResetText());
-            AddButton("Open", e =>
+            // the first five (New, Open, Save, Select all, Undo) are hidden by C1EditorEx
+            foreach (string text in new[] { "New", "Open", "Save", "Select all", "Undo" })
             {
-                using (OpenFileDialog dialog = new OpenFileDialog { Filter = "HTML|*.htm;*.html;*.xhtml|All|*.*" })
-                {
-                    if (dialog.ShowDialog() == DialogResult.OK)
-                    {
-                        e.LoadXml(File.ReadAllText(dialog.FileName), null);
-                    }
-                }
-            });
-            AddButton("Save", e =>
-            {
-                using (SaveFileDialog dialog = new SaveFileDialog { Filter = "HTML|*.html" })
-                {
-                    if (dialog.ShowDialog() == DialogResult.OK)
-                    {
-                        File.WriteAllText(dialog.FileName, e.Xml);
-                    }
-                }
-            });
-            AddButton("Select all", e => e.View.SelectAll());
-            AddButton("Undo", e => e.View.Undo());
+                Items.Add(text);
+            }
             AddButton("Cut", e => e.View.Cut());
             AddButton("Copy", e => e.View.Copy());
             AddButton("Paste", e => e.View.Paste());

@@ -7,27 +7,27 @@ namespace C1.Win.C1FlexGrid
 
     public enum AggregateEnum { None, Clear }
 
-    public enum TextAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, GeneralTop, GeneralCenter, GeneralBottom }
+    public enum TextAlignEnum { LeftTop, LeftCenter, CenterCenter, RightCenter, GeneralCenter }
 
-    public enum ImageAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom }
+    public enum ImageAlignEnum { CenterCenter }
 
     [Flags]
     public enum ScrollFlags { None = 0, AlwaysVisible = 1, ScrollByRowColumn = 2, ShowScrollTips = 4 }
 
-    public enum BorderDirEnum { Both, Horizontal, Vertical }
+    public enum BorderDirEnum { Both, Horizontal }
 
-    public enum BorderStyleEnum { None, Flat, Double, Raised, Inset, Groove, Fillet, Dotted }
+    public enum BorderStyleEnum { None, Flat }
 
     public enum DrawModeEnum { Normal, OwnerDraw }
 
-    public enum SelectionModeEnum { Default, Cell, CellRange, Row, RowRange, Column, ColumnRange, ListBox }
+    public enum SelectionModeEnum { Default, Row, ListBox }
 
     [Flags]
     public enum SortFlags { None = 0, Ascending = 1, Descending = 2 }
 
-    public enum FocusRectEnum { None, Light, Heavy, Solid, Raised, Inset }
+    public enum FocusRectEnum { None }
 
-    public enum VisualStyle { Custom, System, Office2007Blue, Office2007Silver, Office2007Black, Office2010Blue, Office2010Silver, Office2010Black }
+    public enum VisualStyle { System }
 }
 
 namespace C1.Win.C1FlexGrid.Util
@@ -37,5 +37,5 @@ namespace C1.Win.C1FlexGrid.Util
 
 namespace C1.Win.C1FlexGrid.Util.BaseControls
 {
-    public enum BorderStyleEnum { None, FixedSingle, Fixed3D, Light3D, XpThemes }
+    public enum BorderStyleEnum { None, FixedSingle, Light3D }
 }

@@ -60,7 +60,6 @@ namespace C1.Win.C1FlexGrid
     {
         private readonly C1FlexGrid _Grid;
         private readonly List<Row> _Rows;
-        private readonly bool _IsView;
         private int _Fixed;
 
         internal RowCollection(C1FlexGrid grid)
@@ -77,7 +76,6 @@ namespace C1.Win.C1FlexGrid
         {
             _Grid = grid;
             _Rows = rows;
-            _IsView = true;
         }
 
         public Row this[int index]
@@ -90,7 +88,7 @@ namespace C1.Win.C1FlexGrid
             get { return _Rows.Count; }
             set
             {
-                if (_IsView || value < 0 || _Grid.IsBound)
+                if (value < 0 || _Grid.IsBound)
                 {
                     return;
                 }
@@ -115,7 +113,7 @@ namespace C1.Win.C1FlexGrid
             get { return _Fixed; }
             set
             {
-                if (_IsView || value < 0)
+                if (value < 0)
                 {
                     return;
                 }

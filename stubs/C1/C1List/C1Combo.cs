@@ -228,7 +228,7 @@ namespace C1.Win.C1List
             int width = 0;
             foreach (C1DisplayColumn col in _Splits[0].DisplayColumns)
             {
-                width += col.Visible ? ColumnWidth(col) : 0;
+                width += col.Visible ? DefColWidth : 0;
             }
             DropDownWidth = Math.Max(Width, width);
         }
@@ -236,21 +236,12 @@ namespace C1.Win.C1List
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             e.Handled |= _ReadOnly;
-            if (!e.Handled && CharacterCasing != CharacterCasing.Normal && char.IsLetter(e.KeyChar))
-            {
-                e.KeyChar = CharacterCasing == CharacterCasing.Upper ? char.ToUpper(e.KeyChar) : char.ToLower(e.KeyChar);
-            }
             base.OnKeyPress(e);
         }
 
         #endregion
 
         #region drawing
-
-        private int ColumnWidth(C1DisplayColumn col)
-        {
-            return col.Width > 0 ? col.Width : DefColWidth;
-        }
 
         /// <summary>Draws the item's visible display columns side by side (the edit part shows the display member).</summary>
         protected override void OnDrawItem(DrawItemEventArgs e)
@@ -279,7 +270,7 @@ namespace C1.Win.C1List
             int x = e.Bounds.Left;
             for (int i = 0; i < visible.Count; i++)
             {
-                int width = i == visible.Count - 1 && ExtendRightColumn ? e.Bounds.Right - x : ColumnWidth(visible[i]);
+                int width = i == visible.Count - 1 && ExtendRightColumn ? e.Bounds.Right - x : DefColWidth;
                 object value = FilterItemOnProperty(item, visible[i].DataColumn.DataField);
                 TextRenderer.DrawText(e.Graphics, Convert.ToString(value), Font, new Rectangle(x, e.Bounds.Top, width, e.Bounds.Height), fore, flags);
                 x += width;
@@ -323,8 +314,7 @@ namespace C1.Win.C1List
             set
             {
                 _ComboStyle = value;
-                DropDownStyle = value == ComboStyleEnum.DropdownList ? ComboBoxStyle.DropDownList
-                    : value == ComboStyleEnum.SimpleCombo ? ComboBoxStyle.Simple : ComboBoxStyle.DropDown;
+                DropDownStyle = value == ComboStyleEnum.DropdownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown;
             }
         }
 

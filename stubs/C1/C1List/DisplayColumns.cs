@@ -23,13 +23,10 @@ namespace C1.Win.C1List
         internal C1DisplayColumn(string dataField)
         {
             DataColumn = new C1DataColumn(dataField);
-            Visible = true;
-            Width = -1;
         }
 
         public C1DataColumn DataColumn { get; private set; }
         public bool Visible { get; set; }
-        public int Width { get; set; }
     }
 
     public class C1DisplayColumnCollection : IEnumerable
@@ -39,11 +36,6 @@ namespace C1.Win.C1List
         public int Count
         {
             get { return _Columns.Count; }
-        }
-
-        public C1DisplayColumn this[int index]
-        {
-            get { return _Columns[index]; }
         }
 
         /// <summary>The column bound to this field, or null.</summary>
@@ -87,21 +79,9 @@ namespace C1.Win.C1List
     {
         private readonly Split _Split = new Split();
 
-        public int Count
-        {
-            get { return 1; }
-        }
-
         public Split this[int index]
         {
-            get
-            {
-                if (index != 0)
-                {
-                    throw new ArgumentOutOfRangeException("index");
-                }
-                return _Split;
-            }
+            get { return _Split; }
         }
     }
 }

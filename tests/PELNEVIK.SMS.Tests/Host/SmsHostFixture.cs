@@ -37,7 +37,7 @@ namespace PELNEVIK.SMS.Tests.Host
             return presenter;
         }
 
-        private class SignInView : ISignInView
+        internal class SignInView : ISignInView
         {
             public string UserName { get; set; }
             public string Passwords { get; set; }

@@ -63,6 +63,28 @@ namespace PELNEVIK.SMS.Tests.Jobs
             return (T)Screen.Controls.Find(name, true).Single();
         }
 
+        /// <summary>A control of a form or screen.</summary>
+        public static T Find<T>(Control owner, string name) where T : Control
+        {
+            return owner.Controls.Find(name, true).OfType<T>().Single();
+        }
+
+        /// <summary>Every control inside the parent, nested ones too.</summary>
+        public static Control[] All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
+        }
+
+        /// <summary>Clicks a button or a link label of a form or screen.</summary>
+        public static void Press(Control owner, string name)
+        {
+            Control control = Find<Control>(owner, name);
+            if (control is LinkLabel)
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new LinkLabelLinkClickedEventArgs(null) });
+            else
+                ((Button)control).PerformClick();
+        }
+
         /// <summary>Types a text into a control of the active screen and leaves it, so that its binding writes the value.</summary>
         public void Type(string name, string text)
         {

@@ -2,21 +2,13 @@ using System.Linq;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.Common.Resource;
 using PELNEVIK.SMS.Console.Presenter;
+using PELNEVIK.SMS.Tests.Host;
 using Xunit;
 
 namespace PELNEVIK.SMS.Tests.Presenter
 {
     public class SignInPresenterTests
     {
-        private class FakeSignInView : ISignInView
-        {
-            public string UserName { get; set; }
-            public string Passwords { get; set; }
-            public string OldPassword { get; set; }
-            public string NewPassword1 { get; set; }
-            public string NewPassword2 { get; set; }
-        }
-
         [Theory]
         [InlineData("", "", "", "txtOldPassword,txtNewPassword1,txtNewPassword2,txtNewPassword1", "COMMON_PASSWORD_INVALID")]
         [InlineData("old1pass", "abc12345", "abc12346", "txtNewPassword2", "COMMON_PASSWORD_NOTMATCH")]
@@ -26,7 +18,7 @@ namespace PELNEVIK.SMS.Tests.Presenter
         [InlineData("old1pass", "admin123", "admin123", "txtNewPassword1", "COMMON_PASSWORD_BANNED")]
         public void ChangePassword_RefusesBadInput(string oldPassword, string newPassword1, string newPassword2, string controls, string lastKey)
         {
-            var view = new FakeSignInView { UserName = "user01", OldPassword = oldPassword, NewPassword1 = newPassword1, NewPassword2 = newPassword2 };
+            var view = new SmsHostFixture.SignInView { UserName = "user01", OldPassword = oldPassword, NewPassword1 = newPassword1, NewPassword2 = newPassword2 };
 
             var ex = Assert.Throws<PelnevikException>(() => new SignInPresenter(view).ChangePassword());
 

@@ -36,29 +36,14 @@ namespace PELNEVIK.Libs.Core.UI.NotifyBox
 
         public static NotifyResult ShowNotify(IWin32Window owner, NotifyType type, NotifyButton buttons, string title, string message, string detail)
         {
-            MessageBoxButtons boxButtons = MessageBoxButtons.OK;
-            if ((buttons & NotifyButton.Yes) != 0)
-            {
-                boxButtons = (buttons & NotifyButton.Cancel) != 0 ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo;
-            }
-            else if ((buttons & NotifyButton.Cancel) != 0)
-            {
-                boxButtons = MessageBoxButtons.OKCancel;
-            }
-
+            MessageBoxButtons boxButtons = (buttons & NotifyButton.Yes) != 0 ? MessageBoxButtons.YesNo : MessageBoxButtons.OK;
             MessageBoxIcon icon = type == NotifyType.Exception ? MessageBoxIcon.Error
                 : type == NotifyType.Warning ? MessageBoxIcon.Warning
                 : type == NotifyType.Question ? MessageBoxIcon.Question : MessageBoxIcon.Information;
 
             string text = string.IsNullOrEmpty(detail) ? message : message + Environment.NewLine + Environment.NewLine + detail;
             DialogResult result = MessageBoxShow(owner, text, string.IsNullOrEmpty(title) ? Application.ProductName : title, boxButtons, icon);
-            switch (result)
-            {
-                case DialogResult.Yes: return NotifyResult.Yes;
-                case DialogResult.No: return NotifyResult.No;
-                case DialogResult.Cancel: return NotifyResult.Cancel;
-                default: return NotifyResult.Ok;
-            }
+            return result == DialogResult.Yes ? NotifyResult.Yes : result == DialogResult.No ? NotifyResult.No : NotifyResult.Ok;
         }
     }
 }

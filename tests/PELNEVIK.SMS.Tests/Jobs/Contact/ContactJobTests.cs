@@ -41,11 +41,11 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
                 Assert.Equal(new[] { "JTC1", "JTC2" }, Search(driver));
                 driver.Mark("grdContactList", driver.Rows<ContactRow>("grdContactList").FindIndex(c => c.ContactCode == "JTC1"));
                 driver.Click("Delete");
-                driver.Find<CheckBox>("chkShowMarkDeletedData").Checked = true;
+                driver.Check("chkShowMarkDeletedData", true);
                 Assert.Equal(new[] { "JTC1" }, Search(driver));
                 driver.Mark("grdContactList", 0);
                 driver.Click("Undelete");
-                driver.Find<CheckBox>("chkShowMarkDeletedData").Checked = false;
+                driver.Check("chkShowMarkDeletedData", false);
                 Assert.Equal(new[] { "JTC1", "JTC2" }, Search(driver));
 
                 Select(driver, "grdContactList", (ContactRow c) => c.ContactCode == "JTC2");
@@ -76,18 +76,18 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
                 driver.Find<Button>("btnAddDetail").PerformClick();
                 driver.OnDialog("GSMSGENLCTCT005View", f =>
                 {
-                    CheckedListBox groups = Find<CheckedListBox>(f, "lstGroup");
+                    CheckedListBox groups = ScreenDriver.Find<CheckedListBox>(f, "lstGroup");
                     groups.SetItemChecked(groups.Items.Cast<GroupOfContact>().ToList().FindIndex(g => g.GroupCode == "JTG9"), true);
                     Answer(f);
                 });
                 driver.Find<Button>("btnSelectgroup").PerformClick();
                 driver.OnDialog("GSMSGENLCTCT003View", f => Answer(f, "txtContactStreet", "1 Quay St", "txtContactCity", "Bergen"));
-                Invoke(driver.Find<LinkLabel>("lnkAddress"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                ScreenDriver.Press(driver.Screen, "lnkAddress");
                 Assert.Equal("1 Quay St, Bergen", driver.Find<Control>("txtContactAddress").Text);
                 driver.OnDialog("GSMSGENLCTCT010View", f =>
                 {
-                    Find<Button>(f, "btnAdd").PerformClick();
-                    C1FlexGrid codes = Find<C1FlexGrid>(f, "grdUserCode");
+                    ScreenDriver.Find<Button>(f, "btnAdd").PerformClick();
+                    C1FlexGrid codes = ScreenDriver.Find<C1FlexGrid>(f, "grdUserCode");
                     UserCodeRow code = (UserCodeRow)codes.Rows[codes.Row].DataSource;
                     code.Code = "JTFAIR";
                     code.Name = "Job trade fair";
@@ -98,9 +98,9 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
                 Assert.Equal("Job trade fair", driver.Find<C1ComboEx>("cboContactSource").Text);
                 driver.OnDialog("DialogGeneralSearch", f =>
                 {
-                    C1FlexGrid employees = All(f).OfType<C1FlexGrid>().Single();
+                    C1FlexGrid employees = ScreenDriver.All(f).OfType<C1FlexGrid>().Single();
                     employees.Row = employees.Rows.Cast<Row>().ToList().FindIndex(r => r.DataSource is SEmployee && ((SEmployee)r.DataSource).EmployeeCode == "ADMIN");
-                    All(f).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+                    ScreenDriver.All(f).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                 });
                 driver.Find<Button>("btnInitiatedby").PerformClick();
                 driver.Click("Save");
@@ -124,9 +124,9 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
                 Exception refused = null;
                 driver.OnDialog("GSMSGENLCTCT012View", f =>
                 {
-                    refused = Record.Exception(() => Find<Button>(f, "btnConfirm").PerformClick());
+                    refused = Record.Exception(() => ScreenDriver.Find<Button>(f, "btnConfirm").PerformClick());
                     PELNEVIK.Libs.Core.UI.WorkingProcessHelper.Close();   // as the shell does on an error
-                    Find<Button>(f, "btnCancel").PerformClick();
+                    ScreenDriver.Find<Button>(f, "btnCancel").PerformClick();
                 });
                 driver.Find<Button>("btnApprove").PerformClick();
                 Assert.Equal("txtConfirm", ((PelnevikException)refused).TransactionError.ErrorsList.Single().ControlCauseError);
@@ -174,11 +174,11 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
                 Assert.Equal(new[] { "JTG1", "JTG2" }, Groups(driver));
                 driver.Mark("grdContactGroupList", driver.Rows<GroupOfContact>("grdContactGroupList").FindIndex(g => g.GroupCode == "JTG1"));
                 driver.Click("Delete");
-                driver.Find<CheckBox>("chkShowMarkDeletedData").Checked = true;
+                driver.Check("chkShowMarkDeletedData", true);
                 Assert.Equal(new[] { "JTG1" }, Groups(driver));
                 driver.Mark("grdContactGroupList", 0);
                 driver.Click("Undelete");
-                driver.Find<CheckBox>("chkShowMarkDeletedData").Checked = false;
+                driver.Check("chkShowMarkDeletedData", false);
                 Assert.Equal(new[] { "JTG1", "JTG2" }, Groups(driver));
 
                 Select(driver, "grdContactGroupList", (GroupOfContact g) => g.GroupCode == "JTG2");
@@ -226,29 +226,14 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
             return (ContactRow)driver.Screen.GetType().GetProperty("WorkingContact").GetValue(driver.Screen, null);
         }
 
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return form.Controls.Find(name, true).OfType<T>().Single();
-        }
-
         /// <summary>Fills a dialog's text boxes (name, text, ...) and clicks its OK button.</summary>
         private static void Answer(Form dialog, params string[] fields)
         {
             for (int i = 0; i < fields.Length; i += 2)
             {
-                Find<Control>(dialog, fields[i]).Text = fields[i + 1];
+                ScreenDriver.Find<Control>(dialog, fields[i]).Text = fields[i + 1];
             }
-            Find<Button>(dialog, "btnOK").PerformClick();
-        }
-
-        private static Control[] All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
-        }
-
-        private static void Invoke(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+            ScreenDriver.Find<Button>(dialog, "btnOK").PerformClick();
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1List;
@@ -33,15 +32,6 @@ namespace PELNEVIK.SMS.Tests.Jobs.Employee
                 control.Text = text;
             foreach (Binding binding in control.DataBindings)
                 binding.WriteValue();
-        }
-
-        private static void Press(Control owner, string name)
-        {
-            Control control = owner.Controls.Find(name, true).Single();
-            if (control is LinkLabel)
-                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new LinkLabelLinkClickedEventArgs(null) });
-            else
-                ((Button)control).PerformClick();
         }
 
         private static void NewEmployee(ScreenDriver driver, string code, string name)
@@ -111,9 +101,9 @@ namespace PELNEVIK.SMS.Tests.Jobs.Employee
                 {
                     Set(address, "txtStreet", "12 Quay St");
                     Set(address, "txtCity", "Haiphong");
-                    Press(address, "btnOK");
+                    ScreenDriver.Press(address, "btnOK");
                 });
-                Press(driver.Screen, "lnkAddress");
+                ScreenDriver.Press(driver.Screen, "lnkAddress");
                 driver.Click("Save");
                 Assert.Equal("12 Quay St, Haiphong, ", driver.Find<Control>("txtAddress").Text);
 
@@ -126,12 +116,12 @@ namespace PELNEVIK.SMS.Tests.Jobs.Employee
                     Set(account, "cboStatus", "Working");
                     Set(account, "cboLocked", "Active");
                     Set(account, "chkForceChangePass", "true");
-                    Press(account, "btnSave");
+                    ScreenDriver.Press(account, "btnSave");
                     Set(account, "txtPassword", "Harbor77");
                     Set(account, "txtCfgPassword", "Harbor77");
-                    Press(account, "btnSave");
+                    ScreenDriver.Press(account, "btnSave");
                 });
-                Press(driver.Screen, "lnkUserAccount");
+                ScreenDriver.Press(driver.Screen, "lnkUserAccount");
                 Assert.Equal("The password is too short or too weak.", driver.Messages[driver.Messages.Count - 2]);
                 Assert.Equal("jaccount", driver.Find<Control>("txtUserCode").Text);
 
@@ -145,12 +135,12 @@ namespace PELNEVIK.SMS.Tests.Jobs.Employee
                     signIn.Show();
                     Set(signIn, "txtUserName", "jaccount");
                     Set(signIn, "txtPassword", "Harbor77");
-                    Press(signIn, "btnSignIn");
+                    ScreenDriver.Press(signIn, "btnSignIn");
                     Assert.Equal("You must change your password before you go on.", driver.Messages.Last());
                     Set(signIn, "txtOldPassword", "Harbor77");
                     Set(signIn, "txtNewPassword1", "Harbor88");
                     Set(signIn, "txtNewPassword2", "Harbor88");
-                    Press(signIn, "btnChangePassword");
+                    ScreenDriver.Press(signIn, "btnChangePassword");
                     Assert.Equal(DialogResult.OK, signIn.DialogResult);
                 }
                 Assert.Equal("The user name or the password is not correct.", Assert.ThrowsAny<Exception>(() => SmsHostFixture.SignIn("jaccount", "Harbor77")).Message);

@@ -25,7 +25,7 @@ namespace PELNEVIK.SMS.Tests.Jobs.Finance
         {
             driver.Open(list);
             driver.Type(filter, text);
-            driver.Find<CheckBox>("chkShowMarkDeletedData").Checked = deleted;
+            driver.Check("chkShowMarkDeletedData", deleted);
             driver.Click("Search");
         }
 
@@ -52,7 +52,8 @@ namespace PELNEVIK.SMS.Tests.Jobs.Finance
                 Assert.Equal(2, driver.Rows<ChargeCost>("grdChargeCostList").Count);
             }
         }
-            [Fact]
+
+        [Fact]
         public void CreditTerm_CodeIsTheDuration_OverLimitAndDuplicateRefused_ViewedAndEdited()
         {
             using (var driver = new ScreenDriver())

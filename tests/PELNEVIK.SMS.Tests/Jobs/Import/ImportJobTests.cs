@@ -23,14 +23,14 @@ namespace PELNEVIK.SMS.Tests.Jobs.Import
                 driver.OnDialog("GSMSGENLCTCT014View", f =>
                 {
                     Fill(f, "Contacts.xlsx", "TCVN3", "4", "E", "");
-                    Find<RadioButton>(f, "rdoFontTCVN3").Checked = true;
-                    Find<Button>(f, "btnImportData").PerformClick();
-                    Find<Button>(f, "btnSave").PerformClick();
-                    C1FlexGrid grid = Find<C1FlexGrid>(f, "grdImportExcelContact");
+                    ScreenDriver.Find<RadioButton>(f, "rdoFontTCVN3").Checked = true;
+                    ScreenDriver.Find<Button>(f, "btnImportData").PerformClick();
+                    ScreenDriver.Find<Button>(f, "btnSave").PerformClick();
+                    C1FlexGrid grid = ScreenDriver.Find<C1FlexGrid>(f, "grdImportExcelContact");
                     Assert.Equal(new[] { 1, 3 }, Enumerable.Range(1, 3).Where(i => grid.Rows[i].Style == grid.Styles["Error"]));
                     ((ContactRow)grid.Rows[3].DataSource).isDelete = 1;
-                    Find<Button>(f, "btnDelete").PerformClick();
-                    Find<Button>(f, "btnSave").PerformClick();
+                    ScreenDriver.Find<Button>(f, "btnDelete").PerformClick();
+                    ScreenDriver.Find<Button>(f, "btnSave").PerformClick();
                     f.Close();
                 });
                 driver.Open("GSMSGENLCTCT014View");
@@ -53,10 +53,10 @@ namespace PELNEVIK.SMS.Tests.Jobs.Import
                 driver.OnDialog("GSMSGENLCTCT014View", f =>
                 {
                     Fill(f, "Contacts.xls", "Contacts", "3", "", "F");
-                    Find<Button>(f, "btnImportData").PerformClick();
+                    ScreenDriver.Find<Button>(f, "btnImportData").PerformClick();
                     Assert.NotEmpty(Error(f, "txtAccountCode"));
-                    Find<Control>(f, "txtAccountCode").Text = "E";
-                    Find<Button>(f, "btnImportData").PerformClick();
+                    ScreenDriver.Find<Control>(f, "txtAccountCode").Text = "E";
+                    ScreenDriver.Find<Button>(f, "btnImportData").PerformClick();
                     Assert.Equal("GSMSGENLCTCT013View", ((SlidingForm)f).ActiveUserControl.GetType().Name);
                     f.Close();
                 });
@@ -86,9 +86,9 @@ namespace PELNEVIK.SMS.Tests.Jobs.Import
                 driver.Find<Button>("btnInitiatedby").PerformClick();
                 driver.OnDialog("DialogGeneralSearch", f =>
                 {
-                    Find<Control>(f, "txtSearchValue").Text = "gina s";
+                    ScreenDriver.Find<Control>(f, "txtSearchValue").Text = "gina s";
                     Click(f, "Search");
-                    C1FlexGrid grid = All(f).OfType<C1FlexGrid>().Single();
+                    C1FlexGrid grid = ScreenDriver.All(f).OfType<C1FlexGrid>().Single();
                     Assert.Equal(new[] { "JGS1" }, grid.Rows.Cast<Row>().Select(r => r.DataSource).OfType<SEmployee>().Select(e => e.EmployeeCode));
                     grid.Row = grid.Rows.Fixed;
                     Click(f, "OK");
@@ -109,13 +109,13 @@ namespace PELNEVIK.SMS.Tests.Jobs.Import
                 "txtAddress", "C", "txtPhone", "D", "txtAccountCode", account, "txtCountryCode", country };
             for (int i = 0; i < fields.Length; i += 2)
             {
-                Find<Control>(dialog, fields[i]).Text = fields[i + 1];
+                ScreenDriver.Find<Control>(dialog, fields[i]).Text = fields[i + 1];
             }
         }
 
         private static string Error(Form dialog, string name)
         {
-            Control control = Find<Control>(dialog, name);
+            Control control = ScreenDriver.Find<Control>(dialog, name);
             Control view = control.Parent.Parent;
             var errors = (ErrorProvider)view.GetType().GetField("errProvider", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
             return errors.GetError(control);
@@ -123,31 +123,21 @@ namespace PELNEVIK.SMS.Tests.Jobs.Import
 
         private static void Type(Form dialog, string name, string text)
         {
-            Control control = Find<Control>(dialog, name);
+            Control control = ScreenDriver.Find<Control>(dialog, name);
             control.Text = text;
             control.DataBindings.Cast<Binding>().ToList().ForEach(b => b.WriteValue());
         }
 
         private static void Pick(Form dialog, string name)
         {
-            var combo = Find<ComboBox>(dialog, name);
+            var combo = ScreenDriver.Find<ComboBox>(dialog, name);
             combo.SelectedIndex = 0;
             combo.DataBindings.Cast<Binding>().ToList().ForEach(b => b.WriteValue());
         }
 
         private static void Click(Form dialog, string text)
         {
-            All(dialog).OfType<Button>().Last(b => b.Text == text && b.Visible).PerformClick();
-        }
-
-        private static T Find<T>(Control form, string name) where T : Control
-        {
-            return form.Controls.Find(name, true).OfType<T>().Single();
-        }
-
-        private static Control[] All(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
+            ScreenDriver.All(dialog).OfType<Button>().Last(b => b.Text == text && b.Visible).PerformClick();
         }
         #endregion
     }

@@ -96,6 +96,14 @@ namespace PELNEVIK.SMS.Tests.Jobs
             }
         }
 
+        /// <summary>Types a text into a control of the active screen and stays in it, as before a toolbar click: its binding is not yet written.</summary>
+        public void TypeAndStay(string name, string text)
+        {
+            Control control = Find<Control>(name);
+            control.Focus();
+            control.Text = text;
+        }
+
         /// <summary>The bound rows of a grid of the active screen.</summary>
         public List<T> Rows<T>(string grid)
         {

@@ -137,6 +137,7 @@ namespace PELNEVIK.SMS.Console.View.General
 
         public override void SaveData()
         {
+            EndEditData();
             _PassBookBindingSource.EndEdit();
             if (DataChanged)
             {

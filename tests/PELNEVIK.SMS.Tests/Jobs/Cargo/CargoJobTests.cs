@@ -51,7 +51,7 @@ namespace PELNEVIK.SMS.Tests.Jobs.Cargo
                 driver.Type("txtCommodityCode", "CGM1");
                 driver.Click("Save");
                 Assert.NotEmpty(driver.Error("txtCommodityName"));
-                driver.Type("txtCommodityName", "Cargo rice");
+                driver.TypeAndStay("txtCommodityName", "Cargo rice");
                 driver.Click("Save");
                 driver.Click("New");
                 driver.Type("txtCommodityCode", "CGM1");
@@ -82,7 +82,7 @@ namespace PELNEVIK.SMS.Tests.Jobs.Cargo
                 driver.Click("Search");
                 driver.Find<C1FlexGrid>("grdPackageList").Row = 1;
                 driver.Click("View");
-                driver.Type("txtNote", "Cargo wooden");
+                driver.TypeAndStay("txtNote", "Cargo wooden");
                 driver.Click("Save");
                 Assert.StartsWith("Updated by admin", driver.Find<System.Windows.Forms.Label>("lblUserUpdate").Text);
 

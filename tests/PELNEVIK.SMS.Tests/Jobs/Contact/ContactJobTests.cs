@@ -183,7 +183,7 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
 
                 Select(driver, "grdContactGroupList", (GroupOfContact g) => g.GroupCode == "JTG2");
                 driver.Click("View");
-                driver.Type("txtGroupNote", "edited note");
+                driver.TypeAndStay("txtGroupNote", "edited note");
                 driver.Click("Save");
                 driver.Open("GSMSGENLCGRP001View");
                 driver.Type("txtGroupNote", "edited");

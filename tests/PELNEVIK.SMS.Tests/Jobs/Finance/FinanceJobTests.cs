@@ -9,13 +9,16 @@ namespace PELNEVIK.SMS.Tests.Jobs.Finance
     [Collection(SmsHostFixture.Collection)]
     public class FinanceJobTests
     {
-        /// <summary>New on the active screen, then types the (control, text) pairs and saves (as a user: Save must be enabled).</summary>
+        /// <summary>New on the active screen, then types the (control, text) pairs and saves from the last one (as a user: Save must be enabled).</summary>
         private static void SaveNew(ScreenDriver driver, params string[] fields)
         {
             driver.Click("New");
             for (int i = 0; i < fields.Length; i += 2)
             {
-                driver.Type(fields[i], fields[i + 1]);
+                if (i + 2 < fields.Length)
+                    driver.Type(fields[i], fields[i + 1]);
+                else
+                    driver.TypeAndStay(fields[i], fields[i + 1]);
             }
             Assert.True(((ToolStrip)driver.Form.Controls["toolMain"]).Items["Save"].Enabled);
             driver.Click("Save");
@@ -38,7 +41,7 @@ namespace PELNEVIK.SMS.Tests.Jobs.Finance
                 SaveNew(driver, "txtChargeCostCode", "FCH1", "txtChargeCostName", "Fin charge one", "txtChargeCostShortName", "F1");
                 SaveNew(driver, "txtChargeCostCode", "FCH2", "txtChargeCostName", "Fin charge two");
                 Assert.Equal("Short name is required.", driver.Error("txtChargeCostShortName"));
-                driver.Type("txtChargeCostShortName", "F2");
+                driver.TypeAndStay("txtChargeCostShortName", "F2");
                 driver.Click("Save");
 
                 Search(driver, "GSMSGENLCHRG001View", "txtChargeCostName", "fin charge");
@@ -91,7 +94,7 @@ namespace PELNEVIK.SMS.Tests.Jobs.Finance
                 driver.Click("Save");
 
                 Search(driver, "GSMSGENLCASH001View", "txtCashBookCode", "fcb");
-                Assert.Equal(new[] { "FCB1", "FCB2" }, driver.Rows<CashBook>("grdCashBookList").Select(c => c.CashBookCode));
+                Assert.Equal(new[] { "FCB1/Main", "FCB2/" }, driver.Rows<CashBook>("grdCashBookList").Select(c => c.CashBookCode + "/" + c.Note));
             }
         }
 

@@ -200,6 +200,7 @@ namespace PELNEVIK.SMS.Console.View.General
 		/// </summary>
 		public override void SaveData()
 		{
+			EndEditData();
 			_PackageBindingSource.EndEdit();
 			if (DataChanged == true)
 			{

@@ -90,6 +90,7 @@ namespace PELNEVIK.SMS.Console.View.General
 
         public override void SaveData()
         {
+            this.EndEditData();
             this._CommodityBindingSource.EndEdit();
             if (this.DataChanged)
             {

@@ -299,6 +299,7 @@ namespace PELNEVIK.SMS.Console.View.General
 
         public override void SaveData()
         {
+            EndEditData();
             _CashBookBindingSource.EndEdit();
             if (DataChanged)
             {

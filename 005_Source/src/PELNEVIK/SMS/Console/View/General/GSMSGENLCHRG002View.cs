@@ -129,6 +129,7 @@ namespace PELNEVIK.SMS.Console.View.General
 
         public override void SaveData()
         {
+            EndEditData();
             _ChargeCostBindingSource.EndEdit();
 
             if (this.DataChanged)

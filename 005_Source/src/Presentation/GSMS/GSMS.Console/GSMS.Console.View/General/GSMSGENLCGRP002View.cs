@@ -109,6 +109,7 @@ namespace PELNEVIK.SMS.Console.View.General
 
         public override void SaveData()
         {
+            EndEditData();
             _GroupOfContactBindingSource.EndEdit();
 
             if (DataChanged == true)

@@ -10,8 +10,9 @@ namespace PELNEVIK.SMS.Console.View.Common
 {
     /// <summary>
     /// Fills the left panel with the links of its LeftPanelType, read from LeftPanelSchema.xml:
-    /// &lt;Panel type="..."&gt;&lt;Link view="GSMS...View" new="true"/&gt;&lt;/Panel&gt;. A link opens its screen
-    /// (reloading it when already open) or, with new="true", starts a new record in it.
+    /// &lt;Panel type="..."&gt;&lt;Link view="GSMS...View" new="true"/&gt;&lt;/Panel&gt;, keeping those of the screen's group
+    /// (views named as the screen but for the number, e.g. GSMSGENLCTCT002View and GSMSGENLCTCT001View). A link opens
+    /// its screen (reloading it when already open) or, with new="true", starts a new record in it.
     /// </summary>
     public static class LeftPanelManager
     {
@@ -27,7 +28,8 @@ namespace PELNEVIK.SMS.Console.View.Common
             string assembly = (string)_Schema.Attribute("assembly");
             XElement panelSchema = _Schema.Elements("Panel").FirstOrDefault(p => (string)p.Attribute("type") == type.ToString());
             IEnumerable<XElement> links = panelSchema == null ? Enumerable.Empty<XElement>() : panelSchema.Elements("Link");
-            foreach (XElement link in links)
+            string group = viewName.Substring(0, viewName.Length - "000View".Length);
+            foreach (XElement link in links.Where(l => ((string)l.Attribute("view")).StartsWith(group)))
             {
                 string view = (string)link.Attribute("view");
                 bool isNew = (bool?)link.Attribute("new") ?? false;

@@ -9,7 +9,7 @@ namespace PELNEVIK.SMS.Tests.Jobs
     public class MenuScreensTests
     {
         [Fact]
-        public void EveryScreenOfTheMenu_OpensAsATab_WithoutAnError()
+        public void EveryScreenOfTheMenu_OpensAsATab_WithoutAnError_AndItsLeftPanelShowsOnlyItsOwnLinks()
         {
             using (var driver = new ScreenDriver())
             {
@@ -18,6 +18,10 @@ namespace PELNEVIK.SMS.Tests.Jobs
                 {
                     item.PerformClick();
                     Assert.Equal(item.Name, "mnu" + driver.Screen.GetType().Name);
+                    // its own list link and its "new" link, no other group's
+                    var links = driver.Form.Controls["leftPanel"].Controls.Cast<Control>().Select(c => c.Text).ToList();
+                    Assert.Equal(2, links.Count);
+                    Assert.Equal(item.Text, links[0]);
                 }
                 Assert.Empty(driver.Messages);
                 Assert.Equal(menu.Count - 1, driver.Form.Controls.OfType<TabControl>().Single().TabPages.Count);

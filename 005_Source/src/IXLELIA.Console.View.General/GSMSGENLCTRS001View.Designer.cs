@@ -50,7 +50,7 @@ namespace PELNEVIK.SMS.Console.View.General
             this.tableLayoutPanel1.Controls.Add(this.txtContsizeNote, 1, 3);
             this.tableLayoutPanel1.Controls.Add(this.txtContsizeTEU, 1, 2);
             this.tableLayoutPanel1.Controls.Add(this.txtContsizeName, 1, 1);
-            this.tableLayoutPanel1.Controls.Add(this.grdContSizeList, 1, 5);
+            this.tableLayoutPanel1.Controls.Add(this.grdContSizeList, 0, 6);
             this.tableLayoutPanel1.Controls.Add(this.lblContsizeCode, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.lblContsizeName, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.lblContsizeTEU, 0, 2);

@@ -9,6 +9,7 @@ using PELNEVIK.Libs.Core.UI.NotifyBox;
 using PELNEVIK.SMS.Console;
 using PELNEVIK.SMS.Console.View.Common;
 using PELNEVIK.SMS.Tests.Host;
+using Xunit;
 
 namespace PELNEVIK.SMS.Tests.Jobs
 {
@@ -102,10 +103,12 @@ namespace PELNEVIK.SMS.Tests.Jobs
             return Find<C1FlexGrid>(grid).Rows.Cast<Row>().Select(r => r.DataSource).OfType<T>().ToList();
         }
 
-        /// <summary>Ticks or clears a check box of the active screen and leaves it, so that its binding writes the value.</summary>
+        /// <summary>Ticks or clears a check box of the active screen and leaves it, so that its binding writes the value.
+        /// As a user's click: the box must lie clear of the controls beside it, none covering it.</summary>
         public void Check(string name, bool value)
         {
             CheckBox box = Find<CheckBox>(name);
+            Assert.DoesNotContain(box.Parent.Controls.Cast<Control>(), c => c != box && c.Visible && c.Bounds.IntersectsWith(box.Bounds));
             box.Checked = value;
             foreach (Binding binding in box.DataBindings)
             {

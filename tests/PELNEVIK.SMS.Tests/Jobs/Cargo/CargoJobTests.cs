@@ -121,7 +121,7 @@ namespace PELNEVIK.SMS.Tests.Jobs.Cargo
         }
 
         [Fact]
-        public void Vessel_DeletedFromTheDetail_LeavesTheList()
+        public void Vessel_DeletedFromTheDetail_LeavesTheList_ShownDeleted()
         {
             using (var driver = new ScreenDriver())
             {
@@ -141,6 +141,9 @@ namespace PELNEVIK.SMS.Tests.Jobs.Cargo
                 driver.Type("txtFlag", "panama");
                 driver.Click("Search");
                 Assert.Equal(new[] { "Cargo star" }, driver.Rows<Vessel>("grdVesselList").Select(v => v.VesselName));
+                driver.Check("chkShowMarkDeletedData", true);
+                driver.Click("Search");
+                Assert.Equal(new[] { "Cargo moon" }, driver.Rows<Vessel>("grdVesselList").Select(v => v.VesselName));
             }
         }
     }

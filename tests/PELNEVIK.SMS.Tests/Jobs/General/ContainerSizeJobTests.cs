@@ -9,7 +9,7 @@ namespace PELNEVIK.SMS.Tests.Jobs.General
     public class ContainerSizeJobTests
     {
         [Fact]
-        public void ContainerSize_InvalidCodeRefused_TwoSaved_FoundByTeu_DeletedFromDetail()
+        public void ContainerSize_InvalidCodeRefused_TwoSaved_FoundByTeu_DeletedFromDetail_ShownDeleted()
         {
             using (var driver = new ScreenDriver())
             {
@@ -43,6 +43,9 @@ namespace PELNEVIK.SMS.Tests.Jobs.General
                 driver.Type("txtContsizeName", "cont job");
                 driver.Click("Search");
                 Assert.Equal(new[] { "CJ20" }, driver.Rows<Contsize>("grdContSizeList").Select(c => c.ContSizeCode));
+                driver.Check("chkShowMarkDeletedData", true);
+                driver.Click("Search");
+                Assert.Equal(new[] { "CJ40" }, driver.Rows<Contsize>("grdContSizeList").Select(c => c.ContSizeCode));
             }
         }
     }

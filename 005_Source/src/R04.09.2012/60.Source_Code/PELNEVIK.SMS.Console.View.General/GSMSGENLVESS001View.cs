@@ -148,7 +148,7 @@ namespace PELNEVIK.SMS.Console.View.General
             this.tableLayoutPanel1.Controls.Add(this.txtOwner, 3, 2);
             this.tableLayoutPanel1.Controls.Add(this.lblOperator, 2, 6);
             this.tableLayoutPanel1.Controls.Add(this.txtOperator, 3, 6);
-            this.tableLayoutPanel1.Controls.Add(this.grdVesselList, 1, 7);
+            this.tableLayoutPanel1.Controls.Add(this.grdVesselList, 0, 8);
             this.tableLayoutPanel1.Controls.Add(this.chkShowMarkDeletedData, 1, 7);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);

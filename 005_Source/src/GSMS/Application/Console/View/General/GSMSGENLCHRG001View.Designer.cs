@@ -327,7 +327,7 @@ namespace PELNEVIK.SMS.Console.View.General
             this.tableLayoutPanel1.Controls.Add(this.txtChargeCostDesc, 1, 4);
             this.tableLayoutPanel1.Controls.Add(this.txtChargeCostLocalName, 1, 3);
             this.tableLayoutPanel1.Controls.Add(this.txtChargeCostShortName, 1, 2);
-            this.tableLayoutPanel1.Controls.Add(this.grdChargeCostList, 1, 6);
+            this.tableLayoutPanel1.Controls.Add(this.grdChargeCostList, 0, 7);
             this.tableLayoutPanel1.Controls.Add(this.lblChargeCostCode, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.lblChargeCostName, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.lblChargeCostShortName, 0, 2);

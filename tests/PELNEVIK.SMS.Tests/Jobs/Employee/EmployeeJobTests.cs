@@ -87,6 +87,8 @@ namespace PELNEVIK.SMS.Tests.Jobs.Employee
                 driver.Find<C1FlexGrid>("grdEmployeeList").Row = 2;
                 driver.Click("View");
                 Assert.Equal("JE02", driver.Find<Control>("txtEmployeeCode").Text);
+                Control marital = driver.Find<Control>("cbMarialstatus");   // seen whole, not cut off by the Personal block
+                Assert.True(marital.Parent.ClientRectangle.Contains(marital.Bounds));
             }
         }
 

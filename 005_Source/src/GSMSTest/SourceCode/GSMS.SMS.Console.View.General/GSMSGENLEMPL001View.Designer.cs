@@ -679,7 +679,8 @@ namespace PELNEVIK.SMS.Console.View.General
             // 
             // pnPersonal
             // 
-            this.pnPersonal.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            this.pnPersonal.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.tableLayoutPanel1.SetColumnSpan(this.pnPersonal, 2);
             this.pnPersonal.Controls.Add(this.tableLayoutPanel3);

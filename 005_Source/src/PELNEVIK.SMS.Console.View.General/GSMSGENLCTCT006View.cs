@@ -117,6 +117,7 @@ namespace PELNEVIK.SMS.Console.View.General
             }
 
             SelectedContact = (Contact)grdContactList.Rows.Selected[0].DataSource;
+            DialogResult = DialogResult.OK;   // not on btnOK: Mono closes a modal form as soon as its DialogResult is set
         }
 
         private void SearchContact()

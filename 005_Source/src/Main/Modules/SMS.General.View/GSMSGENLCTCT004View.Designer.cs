@@ -73,6 +73,7 @@ namespace PELNEVIK.SMS.Console.View.General
             this.tableLayoutPanel1.Controls.Add(this.tableLayoutPanel2, 0, 7);
             this.tableLayoutPanel1.Controls.Add(this.lblTitle, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.txtContactTitle, 1, 2);
+            this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(5, 5);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
             this.tableLayoutPanel1.RowCount = 8;
@@ -281,7 +282,6 @@ namespace PELNEVIK.SMS.Console.View.General
             // btnOK
             // 
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(162, 7);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 21);
@@ -341,6 +341,7 @@ namespace PELNEVIK.SMS.Console.View.General
             this.ClientSize = new System.Drawing.Size(490, 196);
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "GSMSGENLCTCT004View";
+            this.Padding = new System.Windows.Forms.Padding(5);
             this.Text = "GSMSGENLCTCT004View";
             this.tableLayoutPanel1.ResumeLayout(false);
             this.tableLayoutPanel1.PerformLayout();

@@ -117,6 +117,7 @@ namespace PELNEVIK.SMS.Console.View.General
 
             StoreDataFromControl();
             _ContactView.DataChanged = true;
+            DialogResult = DialogResult.OK;   // not on btnOK: Mono closes a modal form as soon as its DialogResult is set
         }
 
         protected override void OnActivated(EventArgs e)

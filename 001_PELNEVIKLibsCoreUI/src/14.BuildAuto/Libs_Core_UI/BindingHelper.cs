@@ -16,6 +16,14 @@ namespace PELNEVIK.Libs.Core.UI
                     binding.ReadValue();
                 }
             };
+            // Mono leaves a binding taken off the control (DataBindings.Clear) listening to it: it writes no more, as on .NET
+            ctr.DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (ctr.DataBindings[propertyName] != binding)
+                {
+                    binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+                }
+            };
             binding.Parse += ParseBoolToFlag;
             // Mono's bindings don't store an empty value (DBNull) as null the way .NET does
             binding.Parse += (s, e) => e.Value = e.Value == DBNull.Value && !e.DesiredType.IsInstanceOfType(e.Value) ? null : e.Value;

@@ -9,7 +9,8 @@ using Newtonsoft.Json.Linq;
 namespace PELNEVIK.SMS.Services.Host
 {
     /// <summary>
-    /// The operations the conventions can't serve: sign-in, change of password, profile and code lists, employee info.
+    /// The operations the conventions can't serve: sign-in, change of password, profile and code lists, employee info,
+    /// the action confirmed on a contact.
     /// </summary>
     public static partial class OperationDispatcher
     {
@@ -33,6 +34,9 @@ namespace PELNEVIK.SMS.Services.Host
                 case "ProfileConfig_GetSharedProfileList":
                     Guid owner = call.Name.Contains("Current") ? call.UserId : Guid.Empty;
                     result = new JArray(Query(call).Children<JObject>().Where(r => Same(r["HeadID"], owner)));
+                    return true;
+                case "Contact_UpdateContactAction":
+                    result = ContactAction(call);
                     return true;
                 case "SEmployee_GetUserTypeList":
                     result = new JArray(Table("SystemCode").Where(r => Same(r["SystemCodeType"], (int)PELNEVIK.SMS.Entity.Common.SystemCode.UserType)));
@@ -79,6 +83,21 @@ namespace PELNEVIK.SMS.Services.Host
                 }
             }
             return rows;
+        }
+
+        /// <summary>
+        /// The action confirmed on a contact (approve dialog) goes into its history, and the contact becomes a member, the
+        /// status whose history the dialog lists; the stored contact is returned.
+        /// </summary>
+        private static JObject ContactAction(OperationCall call)
+        {
+            JObject contact = call.Rows.FirstOrDefault(r => Id(r) == Id(JObject.Parse((string)call.Args[0])));
+            JObject history = new JObject { { "ID", Guid.NewGuid() }, { "ContactID", Id(contact) }, { "Action", (byte)call.Args[2] }, { "Notes", (string)call.Args[3] } };
+            Stamp(call, history, _UserCreateNames, _DateCreateNames);
+            Table("ContactHistory").Add(history);
+            contact["SSNMemberStatus"] = (int)PELNEVIK.SMS.Entity.Common.ContactMemberStatus.Member;
+            Stamp(call, contact, _UserUpdateNames, _DateUpdateNames);
+            return contact;
         }
 
         /// <summary>

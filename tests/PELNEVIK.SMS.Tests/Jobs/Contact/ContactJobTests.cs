@@ -1,11 +1,14 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
+using C1.Win.C1List;
 using PELNEVIK.Libs.Core.Common.Exceptions;
 using PELNEVIK.Libs.Core.UI.COne;
 using PELNEVIK.SMS.Console.View.Common;
+using PELNEVIK.SMS.Entity.Common;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Entity.IXLELIA;
 using PELNEVIK.SMS.Tests.Host;
@@ -72,7 +75,16 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
                 driver.Open("GSMSGENLCTCT002View");
                 driver.Click("New");
                 Create(driver, "JTC9", "Dialog trader", false);
-                driver.OnDialog("GSMSGENLCTCT004View", f => Answer(f, "txtContactTitle", "Mr", "txtContactFullName", "Jon Doe"));
+                driver.OnDialog("GSMSGENLCTCT004View", f =>
+                {
+                    Button ok = ScreenDriver.Find<Button>(f, "btnOK");
+                    Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(ok.RectangleToScreen(ok.ClientRectangle))) && ok.Height > 0);
+                    bool closed = false;
+                    f.FormClosing += (s, e) => closed = true;
+                    Answer(f, "txtContactFullName", "Jon Doe");   // no title: refused, the dialog stays open
+                    Assert.False(closed);
+                    Answer(f, "txtContactTitle", "Mr");
+                });
                 driver.Find<Button>("btnAddDetail").PerformClick();
                 driver.OnDialog("GSMSGENLCTCT005View", f =>
                 {
@@ -103,6 +115,12 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
                     ScreenDriver.All(f).OfType<Button>().Single(b => b.Text == "OK").PerformClick();
                 });
                 driver.Find<Button>("btnInitiatedby").PerformClick();
+                driver.Type("txtContactEmail", "jtc9@example.com");
+                driver.Screen.GetType().GetMethod("OnSeaFreightExportDepartmentClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(driver.Screen, new object[] { null, EventArgs.Empty });   // the "Sea freight export" item of the e-mail box's menu
+                Control email = driver.Find<Control>("txtContactEmail");
+                email.Text = "seaexp@example.com";
+                typeof(Control).GetMethod("OnValidating", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(email, new object[] { new CancelEventArgs() });   // leaves the box
                 driver.Click("Save");
 
                 driver.Screen.LoadData(Saved(driver).ID);
@@ -110,7 +128,8 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
                 Assert.Equal(new[] { "Mr Jon Doe" }, driver.Rows<ContactDetail>("grdContact").Select(d => d.Title + " " + d.FullName));
                 Assert.Equal("Group:Dialog group", driver.Find<Label>("lblGroup").Text);
                 Assert.Single((System.Collections.IList)driver.Screen.GetType().GetProperty("GroupMemberList").GetValue(driver.Screen, null));
-                Assert.Equal(new object[] { "1 Quay St, Bergen", "Job trade fair", "Administrator" }, new object[] { saved.Address, saved.SoureInfoID, saved.InitialByName });
+                Assert.Equal(new object[] { "1 Quay St, Bergen", "Job trade fair", "Administrator", "jtc9@example.com", "seaexp@example.com" },
+                    new object[] { saved.Address, saved.SoureInfoID, saved.InitialByName, saved.Email, saved.MailExpSeaPIC });
             }
         }
 
@@ -130,6 +149,31 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
                 });
                 driver.Find<Button>("btnApprove").PerformClick();
                 Assert.Equal("txtConfirm", ((PelnevikException)refused).TransactionError.ErrorsList.Single().ControlCauseError);
+            }
+        }
+
+        [Fact]
+        public void ApproveAndLink_TheConfirmedActionIsInTheContactsHistory()
+        {
+            using (var driver = new ScreenDriver())
+            {
+                driver.Open("GSMSGENLCTCT002View");
+                driver.Click("New");   // the detail screen enables Approve for a new contact, Linked for a member, and keeps them
+                View(driver, "BFW001");   // the seed's Remote contact
+                Assert.Equal(new[] { "RequestRemoval Asked to leave" }, Approve(driver, "Request removal", "Asked to leave"));
+
+                View(driver, "NHL001");   // a member
+                View(driver, "NHL002");   // an unequipped web submission
+                driver.OnDialog("GSMSGENLCTCT006View", f =>
+                {
+                    C1FlexGrid contacts = ScreenDriver.Find<C1FlexGrid>(f, "grdContactList");
+                    contacts.Row = contacts.Rows.Cast<Row>().ToList().FindIndex(r => r.DataSource is ContactRow && ((ContactRow)r.DataSource).ContactCode == "NHL001");
+                    ScreenDriver.Find<Button>(f, "btnOK").PerformClick();
+                });
+                driver.Find<Button>("btnLinked").PerformClick();
+                Assert.Equal("Nordhavn Logistics AS", driver.Find<Control>("txtContactLinked").Text);
+                Assert.Equal(new[] { "Link Same company" }, Approve(driver, "Link", "Same company"));
+                Assert.Equal("Member", driver.Find<Control>("txtContactProcessstatus").Text);
             }
         }
 
@@ -201,6 +245,38 @@ namespace PELNEVIK.SMS.Tests.Jobs.Contact
                 driver.Click("Save");
                 driver.Click("New");
             }
+        }
+
+        private static void View(ScreenDriver driver, string code)
+        {
+            driver.Open("GSMSGENLCTCT002View");
+            driver.Type("txtContactCode", code);
+            Search(driver);
+            Select(driver, "grdContactList", (ContactRow c) => c.ContactCode == code);
+            driver.Click("View");
+        }
+
+        /// <summary>Confirms the action on the contact shown; the history the approve dialog lists then ("Action Notes").</summary>
+        private static string[] Approve(ScreenDriver driver, string action, string notes)
+        {
+            string[] history = null;
+            driver.OnDialog("GSMSGENLCTCT012View", f =>
+            {
+                C1Combo actions = ScreenDriver.Find<C1Combo>(f, "cboAction");
+                actions.SelectedIndex = Enumerable.Range(0, actions.Items.Count).First(i => actions.GetItemText(actions.Items[i]) == action);
+                ScreenDriver.Find<Control>(f, "txtNote").Text = notes;
+                ScreenDriver.Find<Control>(f, "txtConfirm").Text = "CONFIRM";
+                ScreenDriver.Find<Button>(f, "btnConfirm").PerformClick();
+            });
+            driver.Find<Button>("btnApprove").PerformClick();
+            driver.OnDialog("GSMSGENLCTCT012View", f =>
+            {
+                history = ScreenDriver.Find<C1FlexGrid>(f, "grdContactHistory").Rows.Cast<Row>().Select(r => r.DataSource).OfType<ContactHistory>()
+                    .Select(h => (ContactLinkAction)h.Action + " " + h.Notes).ToArray();
+                ScreenDriver.Find<Button>(f, "btnCancel").PerformClick();
+            });
+            driver.Find<Button>("btnApprove").PerformClick();
+            return history;
         }
 
         private static string[] Search(ScreenDriver driver)

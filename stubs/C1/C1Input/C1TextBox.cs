@@ -73,7 +73,12 @@ namespace C1.Win.C1Input
         }
     }
 
+    /// <summary>A WinForms Button whose text keeps the control text colour, not the fore colour of the panel it sits on.</summary>
     public class C1Button : Button
     {
+        public C1Button()
+        {
+            ForeColor = System.Drawing.SystemColors.ControlText;
+        }
     }
 }

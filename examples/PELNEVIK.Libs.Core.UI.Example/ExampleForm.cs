@@ -37,11 +37,12 @@ namespace PELNEVIK.Libs.Core.UI.Example
             toolStrip.Items.Add("Download...", null, (s, e) => Run(Download));
             toolStrip.Items.Add("Export report to PDF", null, (s, e) => Run(ExportReport));
             toolStrip.Items.Add("Check for updates", null, (s, e) => new AutoUpdateView().ShowDialog(this));
+            toolStrip.Items.Add("Show HTML", null, (s, e) => NotifyBoxHelper.ShowNotify(this, _Editor.Html));
             Controls.Add(split);
             Controls.Add(toolStrip);
             split.SplitterDistance = 550;
             _Explorer.Initialize();
-            _Editor.Html = "<html><body><p>Edit this document.</p></body></html>";
+            _Editor.Html = "<html><body><p>Edit this document.</p><p>Second paragraph.</p></body></html>";
         }
 
         #region Method

@@ -1,6 +1,9 @@
 // Stand-in for ComponentOne C1Editor: only the members this code calls, written from its calls.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
+using System.Security;
 using System.Windows.Forms;
 using System.Xml;
 
@@ -60,10 +63,10 @@ namespace C1.Win.C1Editor
 
         public object XmlExtensions { get; set; }
 
-        /// <summary>The body's text; setting it replaces the body with that text.</summary>
+        /// <summary>The body's text, a line break for each &lt;br&gt; and before each paragraph; setting it replaces the body with that text.</summary>
         public override string Text
         {
-            get { return Body.InnerText; }
+            get { return string.Concat(Pieces().Select(p => p.Item1 is XmlCharacterData ? p.Item1.Value : new string('\n', p.Item3))); }
             set
             {
                 Body.RemoveAll();
@@ -130,54 +133,75 @@ namespace C1.Win.C1Editor
             }
         }
 
-        /// <summary>Replaces the text between start and start+length of the body's text by a node.</summary>
+        /// <summary>
+        /// The body's text nodes, &lt;br&gt; and &lt;p&gt; elements in document order, each with where it starts in the Text
+        /// and its length there: a &lt;br&gt;, and a &lt;p&gt; but the first piece, stand for one line break before their content.
+        /// </summary>
+        private List<Tuple<XmlNode, int, int>> Pieces()
+        {
+            List<Tuple<XmlNode, int, int>> pieces = new List<Tuple<XmlNode, int, int>>();
+            int pos = 0;
+            Body.Normalize();   // XPath reads adjacent text nodes as one
+            foreach (XmlNode node in Body.SelectNodes(".//text() | .//br | .//p"))
+            {
+                int len = node is XmlCharacterData ? ((XmlCharacterData)node).Length : pieces.Count > 0 || node.LocalName == "br" ? 1 : 0;
+                pieces.Add(Tuple.Create(node, pos, len));
+                pos += len;
+            }
+            return pieces;
+        }
+
+        /// <summary>
+        /// Replaces the text between start and start+length of the Text by a node: it goes into the piece that starts at
+        /// start (after a line break: into its paragraph), else at the end of the piece before.
+        /// </summary>
         internal void Replace(int start, int length, XmlNode node)
         {
             XmlElement body = Body;
-            body.Normalize();
-            XmlNodeList texts = body.SelectNodes(".//text()");
-            int pos = 0;
-            foreach (XmlCharacterData text in texts)
+            foreach (Tuple<XmlNode, int, int> piece in Pieces())
             {
-                int len = text.Length;
-                int from = Math.Max(start, pos);
-                int to = Math.Min(start + length, pos + len);
-                if (to > from)
+                int from = Math.Max(start, piece.Item2);
+                int to = Math.Min(start + length, piece.Item2 + piece.Item3);
+                if (to > from && piece.Item1 is XmlCharacterData)
                 {
-                    text.DeleteData(from - pos, to - from);
+                    ((XmlCharacterData)piece.Item1).DeleteData(from - piece.Item2, to - from);
                 }
-                pos += len;
+                else if (to > from && piece.Item1.LocalName == "br")
+                {
+                    piece.Item1.ParentNode.RemoveChild(piece.Item1);
+                }
             }
             if (node != null)
             {
-                pos = 0;
-                bool inserted = false;
-                foreach (XmlCharacterData text in body.SelectNodes(".//text()"))
+                Tuple<XmlNode, int, int> at = Pieces().LastOrDefault(p => p.Item2 + (p.Item1 is XmlText ? 0 : p.Item3) <= start);
+                if (at == null)
                 {
-                    if (start <= pos + text.Length)
-                    {
-                        int offset = start - pos;
-                        XmlNode after = offset == 0 ? text.PreviousSibling : text;
-                        if (offset > 0 && offset < text.Length)
-                        {
-                            ((XmlText)text).SplitText(offset);
-                        }
-                        if (after == null)
-                        {
-                            text.ParentNode.InsertBefore(node, text);
-                        }
-                        else
-                        {
-                            after.ParentNode.InsertAfter(node, after);
-                        }
-                        inserted = true;
-                        break;
-                    }
-                    pos += text.Length;
+                    body.PrependChild(node);
                 }
-                if (!inserted)
+                else if (at.Item1 is XmlText)
                 {
-                    body.AppendChild(node);
+                    XmlText text = (XmlText)at.Item1;
+                    int offset = start - at.Item2;
+                    if (offset == 0)
+                    {
+                        text.ParentNode.InsertBefore(node, text);
+                    }
+                    else
+                    {
+                        if (offset < text.Length)
+                        {
+                            text.SplitText(offset);
+                        }
+                        text.ParentNode.InsertAfter(node, text);
+                    }
+                }
+                else if (at.Item1.LocalName == "p")
+                {
+                    at.Item1.PrependChild(node);
+                }
+                else
+                {
+                    at.Item1.ParentNode.InsertAfter(node, at.Item1);
                 }
             }
             RefreshView();
@@ -218,7 +242,10 @@ namespace C1.Win.C1Editor
             {
                 return;
             }
-            Replace(prefix, _Shown.Length - prefix - suffix, added.Length > 0 ? _Document.CreateTextNode(added) : null);
+            // Return starts a new line: a <br> where a line break was typed
+            XmlDocumentFragment typed = _Document.CreateDocumentFragment();
+            typed.InnerXml = SecurityElement.Escape(added).Replace("\n", "<br />");
+            Replace(prefix, _Shown.Length - prefix - suffix, added.Length > 0 ? typed : null);
             SelectionStart = caret;
         }
 

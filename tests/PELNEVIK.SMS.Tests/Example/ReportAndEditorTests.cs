@@ -1,8 +1,11 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using PELNEVIK.Libs.Core.UI;
 using PELNEVIK.Libs.Core.UI.Report;
+using PELNEVIK.SMS.Tests.Jobs;
 using Xunit;
 
 namespace PELNEVIK.SMS.Tests.Example
@@ -31,11 +34,16 @@ namespace PELNEVIK.SMS.Tests.Example
         {
             using (var editor = new C1EditorEx())
             {
-                editor.Html = "<html><body><p>Hello</p></body></html>";
+                editor.Html = "<html><body><p>Hello</p><p>Second para.</p></body></html>";
                 editor.InsertText("Dear ");
                 editor.InsertNode("world");
-                Assert.Equal("Dear worldHello", editor.InnerText);
-                Assert.Equal("<html><head /><body><p>Dear <span>world</span>Hello</p></body></html>", editor.Html);
+                RichTextBox view = ScreenDriver.All(editor).OfType<RichTextBox>().Single();
+                Assert.Equal("Dear worldHello\nSecond para.", view.Text);
+                view.Select(16, 0);     // typed at the start of the second paragraph, then Return
+                view.SelectedText = "ZZ\n";
+                view.Select(19, 6);     // "Second" made bold
+                ScreenDriver.All(editor).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Text == "Bold").PerformClick();
+                Assert.Equal("<html><head /><body><p>Dear <span>world</span>Hello</p><p>ZZ<br /><b>Second</b> para.</p></body></html>", editor.Html);
             }
         }
     }

@@ -4,8 +4,11 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
+using System.ServiceModel.Dispatcher;
 using System.Xml;
 using PELNEVIK.SMS.Services.GateWay.Schema;
 
@@ -46,7 +49,7 @@ namespace PELNEVIK.SMS.Services.Host
             foreach (Type contract in _Contracts)
             {
                 ServiceHost host = new ServiceHost(_ServiceType);
-                host.AddServiceEndpoint(contract, binding, string.Format("http://127.0.0.1:{0}/{1}", port, contract.Name));
+                host.AddServiceEndpoint(contract, binding, string.Format("http://127.0.0.1:{0}/{1}", port, contract.Name)).Behaviors.Add(new ConnectionClose());
                 ServiceBehaviorAttribute behavior = host.Description.Behaviors.Find<ServiceBehaviorAttribute>();
                 behavior.MaxItemsInObjectGraph = int.MaxValue;
                 // Mono sends the text of a FaultException only with the details on.
@@ -63,5 +66,42 @@ namespace PELNEVIK.SMS.Services.Host
             _Hosts.Clear();
         }
         #endregion
+
+        /// <summary>
+        /// Answers each call with "Connection: close". Mono's HttpListener drops a kept-alive connection after 15 s idle
+        /// (no setting changes it, and it ignores KeepAliveEnabled), while the client keeps it up to 100 s and so may send
+        /// a call on it just as it closes ("ReceiveFailure").
+        /// </summary>
+        private class ConnectionClose : IEndpointBehavior, IDispatchMessageInspector
+        {
+            public void ApplyDispatchBehavior(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
+            {
+                endpointDispatcher.DispatchRuntime.MessageInspectors.Add(this);
+            }
+
+            public void BeforeSendReply(ref Message reply, object correlationState)
+            {
+                HttpResponseMessageProperty http = new HttpResponseMessageProperty();
+                http.Headers[HttpResponseHeader.Connection] = "close";
+                reply.Properties[HttpResponseMessageProperty.Name] = http;
+            }
+
+            public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
+            {
+                return null;
+            }
+
+            public void AddBindingParameters(ServiceEndpoint endpoint, BindingParameterCollection bindingParameters)
+            {
+            }
+
+            public void ApplyClientBehavior(ServiceEndpoint endpoint, ClientRuntime clientRuntime)
+            {
+            }
+
+            public void Validate(ServiceEndpoint endpoint)
+            {
+            }
+        }
     }
 }

@@ -19,6 +19,9 @@ namespace PELNEVIK.SMS.Tests.Host
         {
             // as Program.Main: service calls made on a WinForms thread hang now and then under Mono otherwise
             System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            // each call leaves a timer for its idle connection (100 s by default); thousands of them keep Mono's timer thread sorting, and
+            // an AppDomain unload that aborts it there hangs the test runner
+            System.Net.ServicePointManager.MaxServicePointIdleTime = 1000;
             SmsServiceHost.Start(int.Parse(ConfigurationManager.AppSettings["ServicePort"]));
         }
 

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using C1.Win.C1List;
 using C1.Win.C1FlexGrid;
 using PELNEVIK.SMS.Entity.GSMS;
 using PELNEVIK.SMS.Tests.Host;
@@ -101,6 +103,7 @@ namespace PELNEVIK.SMS.Tests.Jobs.Cargo
             {
                 driver.Open("GSMSGENLVATC001View");
                 driver.Click("New");
+                Assert.Equal("0", Convert.ToString(driver.Find<C1Combo>("cboVATDefine").SelectedValue));
                 driver.Type("cboVATDefine", "No VAT");
                 driver.Type("txtVATRate", "7");
                 driver.Type("txtVATNote", "Cargo seven");

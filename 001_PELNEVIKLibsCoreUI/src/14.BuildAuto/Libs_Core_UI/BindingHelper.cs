@@ -131,7 +131,7 @@ namespace PELNEVIK.Libs.Core.UI
             if (dtp == null) return;
 
             //* Nếu giá trị null hoặc bằng giá trị MinValue hoặc MaxValue thì ShowCheckbox và set giá trị ngày hiện tại cho dtp.
-            if (e.Value == null || (DateTime)e.Value == DateTime.MinValue || (DateTime)e.Value == DateTime.MaxValue)
+            if (e.Value == null || e.Value == DBNull.Value || (DateTime)e.Value == DateTime.MinValue || (DateTime)e.Value == DateTime.MaxValue)
             {
                 dtp.ShowCheckBox = true;
                 dtp.Checked = false;

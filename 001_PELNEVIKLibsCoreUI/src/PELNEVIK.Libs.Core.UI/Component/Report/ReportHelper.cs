@@ -30,6 +30,8 @@ namespace PELNEVIK.Libs.Core.UI.Report
 
             var reportDataset = datasource.Keys.Where(reportDatasetName.Contains);
 
+            reportViewControl.LocalReport.DataSources.Clear();
+
             foreach (var item in reportDataset)
             {
                 reportViewControl.LocalReport.DataSources.Add(new ReportDataSource(item, datasource[item]));

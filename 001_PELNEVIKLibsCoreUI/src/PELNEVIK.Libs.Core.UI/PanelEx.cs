@@ -121,8 +121,8 @@ namespace PELNEVIK.Libs.Core.UI
 
         protected virtual void DrawFieldSet(Graphics g)
         {
-            int h = (int)g.VisibleClipBounds.Height - 1;
-            int w = (int)g.VisibleClipBounds.Width - 1;
+            int h = this.ClientSize.Height - 1;
+            int w = this.ClientSize.Width - 1;
             Pen p = new Pen(this.ForeColor, this.LineSize);
 
             Point ul = new Point(LinePadding, LinePadding);
@@ -174,7 +174,7 @@ namespace PELNEVIK.Libs.Core.UI
 
         protected virtual void DrawHorizontal(Graphics g)
         {
-            int w = (int)g.VisibleClipBounds.Width - 1;
+            int w = this.ClientSize.Width - 1;
             Pen p = new Pen(this.ForeColor, this.LineSize);
 
             if (!this.ShowText)

@@ -35,7 +35,8 @@ namespace PELNEVIK.Libs.Core.UI
 
         static void ShowWorkingProcess()
         {
-            _WorkingProcessView.ShowDialog();
+            WorkingProcessView view = _WorkingProcessView;
+            if (view != null) view.ShowDialog();
         }
 
         static void CloseWorkingProcess()

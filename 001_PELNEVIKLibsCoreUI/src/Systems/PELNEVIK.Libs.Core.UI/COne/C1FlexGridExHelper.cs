@@ -91,6 +91,16 @@ namespace PELNEVIK.Libs.Core.UI.COne
                 c1GridEx.ContextMenu.Dispose();
                 c1GridEx.ContextMenu = null;
             }
+            if (c1GridEx.Cols.IndexOf("isDelete") >= 0 && c1GridEx.Cols.Frozen > 0)
+            {
+                c1GridEx.Cols.Frozen -= 1;
+            }
+            if (c1GridEx.Rows.Fixed > 0 && c1GridEx.Rows[c1GridEx.Rows.Fixed - 1].Style != null && c1GridEx.Rows[c1GridEx.Rows.Fixed - 1].Style.Name == "Filter")
+            {
+                c1GridEx.Rows[c1GridEx.Rows.Fixed - 1].Style = null;
+                c1GridEx.Rows.Fixed--;
+                c1GridEx.Rows.Count--;
+            }
             c1GridEx.Cols.RemoveRange(c1GridEx.Cols.Fixed, c1GridEx.Cols.Count - c1GridEx.Cols.Fixed);
             c1GridEx.Subtotal(AggregateEnum.Clear);
             c1GridEx.Clear();
@@ -360,7 +370,7 @@ namespace PELNEVIK.Libs.Core.UI.COne
                         MenuItem mItem = (MenuItem)sender;
                         Column col = (Column)mItem.Tag;
                         col.Visible = !mItem.Checked;
-                        ((C1FlexGridExColumnSchema)col.UserData).VisibleType = mItem.Checked ? C1FlexGridExColumnType.ManualVisible : C1FlexGridExColumnType.ManualHidden;
+                        ((C1FlexGridExColumnSchema)col.UserData).VisibleType = mItem.Checked ? C1FlexGridExColumnType.ManualHidden : C1FlexGridExColumnType.ManualVisible;
                     })
                     {
                         Tag = d.column,
@@ -659,9 +669,13 @@ namespace PELNEVIK.Libs.Core.UI.COne
                 dragingPosition = dragingPosition + dragingColumnIndex;
                 if (dragingPosition > 0 && dragingPosition < c1Grid.GridSchema.ColumnsSchema.Length)
                 {
-                    //swap position of column schema
-                    c1Grid.GridSchema.ColumnsSchema[dragingColumnIndex] = c1Grid.GridSchema.ColumnsSchema[dragingPosition];
-                    c1Grid.GridSchema.ColumnsSchema[dragingPosition] = dragingColumn;
+                    //shift position of column schema
+                    C1FlexGridExColumnSchema[] schemas = c1Grid.GridSchema.ColumnsSchema;
+                    if (dragingColumnIndex < dragingPosition)
+                        Array.Copy(schemas, dragingColumnIndex + 1, schemas, dragingColumnIndex, dragingPosition - dragingColumnIndex);
+                    else
+                        Array.Copy(schemas, dragingPosition, schemas, dragingPosition + 1, dragingColumnIndex - dragingPosition);
+                    schemas[dragingPosition] = dragingColumn;
                 }
             }
         }

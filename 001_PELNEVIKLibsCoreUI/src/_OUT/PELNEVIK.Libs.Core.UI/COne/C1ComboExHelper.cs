@@ -111,16 +111,17 @@ namespace PELNEVIK.Libs.Core.UI.COne
 
             if (c1Grid.Cols[c1Grid.ColSel].Editor != null && c1Grid.Cols[c1Grid.ColSel].Editor.GetType().Equals(typeof(C1Combo)))
             {
-                BindingDataToCombo(c1ComboBox, c1ComboBox.DisplayMember, c1ComboBox.ValueMember, null, (c1ComboBox.Tag as List<T>).ToList());
+                List<T> items = (c1ComboBox.Tag as List<T>).ToList();
                 object value = c1Grid[c1Grid.RowSel, c1Grid.ColSel];
                 foreach (C1.Win.C1FlexGrid.Row row in c1Grid.Rows)
                 {
                     object valueForCheck = row[c1Grid.ColSel];
                     if (valueForCheck != null && valueForCheck != value)
                     {
-                        (c1ComboBox.DataSource as List<T>).RemoveAll(p => typeof(T).GetProperty(c1ComboBox.DisplayMember).GetValue(p, null).ToString().Equals(valueForCheck.ToString()));
+                        items.RemoveAll(p => typeof(T).GetProperty(c1ComboBox.DisplayMember).GetValue(p, null).ToString().Equals(valueForCheck.ToString()));
                     }
                 }
+                BindingDataToCombo(c1ComboBox, c1ComboBox.DisplayMember, c1ComboBox.ValueMember, null, items);
             }
         }
 

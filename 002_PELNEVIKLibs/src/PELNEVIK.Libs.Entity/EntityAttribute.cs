@@ -81,7 +81,7 @@ namespace PELNEVIK.Libs.Entity
         public bool IsIgnored(object value)
         {
             return (DefaultIgnore && IsDefaultIgnored(value))
-                || IgnoreValues.Any(r => r == value
+                || IgnoreValues.Any(r => object.Equals(r, value)
                     || (r != null
                         && value != null
                         && r.GetType().IsEnum

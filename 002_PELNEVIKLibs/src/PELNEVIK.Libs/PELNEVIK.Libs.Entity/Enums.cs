@@ -18,7 +18,7 @@ namespace PELNEVIK.Libs.Entity.Enums
         Lide = Like,
         Contains = Like,
         Contain = Like,
-        StartWith,
+        StartWith = NotEqual + 1,
         GreaterEqual = GreaterThanOrEqual,
         GREATEREQUAL = GreaterThanOrEqual,
         GreaterThanEqual = GreaterThanOrEqual,
@@ -36,7 +36,7 @@ namespace PELNEVIK.Libs.Entity.Enums
         Yes = 1,
         No = 2,
         Ok = 4,
-        OK = Ok,
+        OK = Yes,
         Cancel = 8,
         Error = 16,
         Detail = 32

@@ -249,7 +249,8 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Localcharge
                 {
                     if (_View.ClientDefinedData != null && _View.AgentDefinedData != null)
                     {
-                        dt =   _View.ClientDefinedData.AsEnumerable().Concat(_View.AgentDefinedData.AsEnumerable()).CopyToDataTable();
+                        IEnumerable<DataRow> definedRows = _View.ClientDefinedData.AsEnumerable().Concat(_View.AgentDefinedData.AsEnumerable());
+                        dt = definedRows.Any() ? definedRows.CopyToDataTable() : _View.ClientDefinedData.Clone();
                     }
                     else if (_View.AgentDefinedData != null)
                     {

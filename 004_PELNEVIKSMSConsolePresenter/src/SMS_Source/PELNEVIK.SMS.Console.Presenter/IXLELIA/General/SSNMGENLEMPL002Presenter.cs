@@ -57,11 +57,14 @@ namespace PELNEVIK.SMS.Console.Presenter.IXLELIA.General
                                 CompanyUser cp = new CompanyUser();
                                 cp = JsonConvert.DeserializeObject<CompanyUser>(service.CompanyUser_GetByAccountID(this._View.WorkingEmployee.ID));
 
-                                cp.FullName = this._View.WorkingEmployee.FullName;
-                                cp.Title = this._View.WorkingEmployee.JobTitle;
+                                if (cp != null)
+                                {
+                                    cp.FullName = this._View.WorkingEmployee.FullName;
+                                    cp.Title = this._View.WorkingEmployee.JobTitle;
 
-                                string account = JsonConvert.SerializeObject(cp);
-                                account = service.CompanyUser_Update(account, "", "");
+                                    string account = JsonConvert.SerializeObject(cp);
+                                    account = service.CompanyUser_Update(account, "", "");
+                                }
                             }
                         }
 

@@ -312,41 +312,41 @@ namespace PELNEVIK.SMS.Console.Presenter.Sales
                 if (doc.DocType == (int)DocumentType.Masterbill || doc.DocType == (int)DocumentType.Housebill || doc.DocType == (int)DocumentType.MasterbillNon)
                 {
                     if (!String.IsNullOrEmpty(doc.BillToName))
-                        if (!tempResult.Any(r => r.ContactName.Contains(doc.BillToName)))
+                        if (!tempResult.Any(r => r.ContactName == doc.BillToName))
                         {
                             tempResult.Add(new Contact() { ID = doc.BillToID ?? Guid.Empty, ContactCode = doc.BillToCode, ContactName = doc.BillToName, Address = doc.BillToAddress });
                         }
 
                     if (!String.IsNullOrEmpty(doc.CarrierName))
-                        if (!tempResult.Any(r => r.ContactName.Contains(doc.CarrierName)))
+                        if (!tempResult.Any(r => r.ContactName == doc.CarrierName))
                         {
                             tempResult.Add(new Contact() { ID = doc.CarrierID ?? Guid.Empty, ContactCode = doc.CarrierCode, ContactName = doc.CarrierName, Address = doc.CarrierAddress });
                         }
 
                     if (!String.IsNullOrEmpty(doc.CneeName))
-                        if (!tempResult.Any(r => r.ContactName.Contains(doc.CneeName)))
+                        if (!tempResult.Any(r => r.ContactName == doc.CneeName))
                         {
                             tempResult.Add(new Contact() { ID = doc.CneeID ?? Guid.Empty, ContactCode = doc.CneeCode, ContactName = doc.CneeName, Address = doc.CneeAddress });
                         }
                     if (!String.IsNullOrEmpty(doc.ColoaderName))
-                        if (!tempResult.Any(r => r.ContactName.Contains(doc.ColoaderName)))
+                        if (!tempResult.Any(r => r.ContactName == doc.ColoaderName))
                         {
                             tempResult.Add(new Contact() { ID = doc.ColoaderID ?? Guid.Empty, ContactCode = doc.ColoaderCode, ContactName = doc.ColoaderName });
                         }
                     if (!String.IsNullOrEmpty(doc.DeliveryPartiesName))
-                        if (!tempResult.Any(r => r.ContactName.Contains(doc.DeliveryPartiesName)))
+                        if (!tempResult.Any(r => r.ContactName == doc.DeliveryPartiesName))
                         {
                             tempResult.Add(new Contact() { ID = doc.DeliveryPartiesID ?? Guid.Empty, ContactCode = doc.DeliveryPartiesCode, ContactName = doc.DeliveryPartiesName });
                         }
 
                     if (!String.IsNullOrEmpty(doc.HandlingAgentName))
-                        if (!tempResult.Any(r => r.ContactName.Contains(doc.HandlingAgentName)))
+                        if (!tempResult.Any(r => r.ContactName == doc.HandlingAgentName))
                         {
                             tempResult.Add(new Contact() { ID = doc.HandlingAgent ?? Guid.Empty, ContactCode = doc.HandlingAgentCode, ContactName = doc.HandlingAgentName });
                         }
 
                     if (!String.IsNullOrEmpty(doc.NominationAgentName))
-                        if (!tempResult.Any(r => r.ContactName.Contains(doc.NominationAgentName)))
+                        if (!tempResult.Any(r => r.ContactName == doc.NominationAgentName))
                         {
                             tempResult.Add(new Contact() { ID = doc.NominationAgent ?? Guid.Empty, ContactCode = doc.NominationAgentCode, ContactName = doc.NominationAgentName });
                         }

@@ -101,6 +101,8 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Ams
           string xmlFilePath = temporaryFolder + "\\Ams.xml";
           string xmlTransformFilePath = temporaryFolder + "\\XmlTransform.xml";
           StreamWriter sw = new StreamWriter(xmlFilePath);
+          try
+          {
 
 
             XmlSerializer myserializer;
@@ -193,6 +195,11 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Ams
              }
              sw.Close();
              return false;
+          }
+          finally
+          {
+              sw.Dispose();
+          }
       }
 
       public static Dictionary<string, Object> Convert2Dictionary<T>(T obj) where T : class, new()

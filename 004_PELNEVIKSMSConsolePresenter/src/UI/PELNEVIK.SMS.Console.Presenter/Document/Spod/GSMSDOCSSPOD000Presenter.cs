@@ -113,7 +113,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Spod
             {
                 IDocumentService documentService = chanel.CreateGeneralChannel();
 
-                documentService.ShippingOrderDetail_CreateNew(_View.WorkingShippingOrder.ID, JsonConvert.SerializeObject(SODetailList), JsonConvert.SerializeObject(SOCargoDetailList));
+                documentService.ShippingOrderDetail_CreateNew(shippingOrder.ID, JsonConvert.SerializeObject(SODetailList), JsonConvert.SerializeObject(SOCargoDetailList));
             }
 
             return shippingOrder;

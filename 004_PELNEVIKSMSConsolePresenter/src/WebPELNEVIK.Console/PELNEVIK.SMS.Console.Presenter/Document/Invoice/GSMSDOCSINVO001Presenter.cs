@@ -56,14 +56,14 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Invoice
         {
             // Search in contact(Partner) list
             var lstContact = SearchPartnerList();
-            if (lstContact.Count == 1)
+            if (lstContact != null && lstContact.Count == 1)
             {
                 _View.WorkingAgentInvoice.PartnerCode = lstContact[0].ContactCode;
                 _View.WorkingAgentInvoice.PartnerID = lstContact[0].ID;
                 return true;
             }
 
-            if (lstContact.Count > 1) // If multi result, else: reset selected value!
+            if (lstContact != null && lstContact.Count > 1) // If multi result, else: reset selected value!
             {
                 if (_View.WorkingAgentInvoice.PartnerID == null && _View.WorkingAgentInvoice.PartnerID == System.Guid.Empty)
                 {
@@ -105,7 +105,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Invoice
                 }
 
                 // Select SelectedValue from result list
-                if (lstDocHeader.Find(p => p.ID.Equals(_View.WorkingAgentInvoice.JobID)) != null)
+                if (lstDocHeader.Find(p => p.DocID.Equals(_View.WorkingAgentInvoice.JobID)) != null)
                 {
                     return true;
                 }

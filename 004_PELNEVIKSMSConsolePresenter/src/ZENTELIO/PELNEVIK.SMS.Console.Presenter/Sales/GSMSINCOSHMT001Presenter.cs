@@ -36,7 +36,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Sales
 
         public bool NotExist()
         {
-            List<PELNEVIK.SMS.Entity.GSMS.File> files = GetFileByFileNo() as List<PELNEVIK.SMS.Entity.GSMS.File>;
+            List<DocumentHeader> files = GetFileByFileNo() as List<DocumentHeader>;
             return (files == null || files.Count == 0 || files.Count > 1);
         }
 

@@ -248,8 +248,8 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Bill
                     _View.WorkingHBL.POR = _View.WorkingHBL.POL = fr.POR;
                     _View.WorkingHBL.PORCode = _View.WorkingHBL.POLCode = fr.PORCode;
                     _View.WorkingHBL.PORText = _View.WorkingHBL.POLText = fr.PORName;
-                    _View.WorkingHBL.POD = _View.WorkingHBL.PODlvr = fr.Fdest;
-                    _View.WorkingHBL.PODCode = _View.WorkingHBL.PODlvrCode = fr.FdestCode;
+                    _View.WorkingHBL.FDest = _View.WorkingHBL.POD = _View.WorkingHBL.PODlvr = fr.Fdest;
+                    _View.WorkingHBL.FDestCode = _View.WorkingHBL.PODCode = _View.WorkingHBL.PODlvrCode = fr.FdestCode;
                     _View.WorkingHBL.FDestText = _View.WorkingHBL.PODText = _View.WorkingHBL.PODlvrText = fr.FdestName;
 
                     _View.WorkingHBL.Vsl1 = fr.VSL1;

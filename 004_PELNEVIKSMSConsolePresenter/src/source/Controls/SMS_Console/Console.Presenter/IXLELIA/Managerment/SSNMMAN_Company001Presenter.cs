@@ -132,7 +132,7 @@ namespace PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment
                 Guid rawPass = Guid.NewGuid();
                 string pass = rawPass.ToString();
                 pass = pass.Substring(1, 7);
-                string passID = rawPass.ToString().Replace("-", "");
+                string passID = Guid.NewGuid().ToString().Replace("-", "");
                 if (workingCompany.Status == Convert.ToByte(CompanyStatus.Profile) || workingCompany.Status == Convert.ToByte(CompanyStatus.Approved))
                 {
                     workingCompany.Status = Convert.ToByte(CompanyStatus.Approved);

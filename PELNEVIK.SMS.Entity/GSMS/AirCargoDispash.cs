@@ -68,6 +68,8 @@ namespace PELNEVIK.SMS.Entity.GSMS
         [DataMember] public string PODText { get { return _PODText; } set { if (Equals(_PODText, value)) return; _PODText = value; OnPropertyChanged("PODText"); } }
         private string _PORCode;
         [DataMember] public string PORCode { get { return _PORCode; } set { if (Equals(_PORCode, value)) return; _PORCode = value; OnPropertyChanged("PORCode"); } }
+        private Guid? _PORID;
+        [DataMember] public Guid? PORID { get { return _PORID; } set { if (Equals(_PORID, value)) return; _PORID = value; OnPropertyChanged("PORID"); } }
         private string _PORText;
         [DataMember] public string PORText { get { return _PORText; } set { if (Equals(_PORText, value)) return; _PORText = value; OnPropertyChanged("PORText"); } }
         private string _RefNo;

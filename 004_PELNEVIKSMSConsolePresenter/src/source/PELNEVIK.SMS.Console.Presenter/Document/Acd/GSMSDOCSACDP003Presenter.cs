@@ -98,7 +98,7 @@ namespace PELNEVIK.SMS.Console.Presenter.Document.Acd
             View.WorkingACDP.PODCode = workingEntity.FdestCode;
             View.WorkingACDP.PODText = workingEntity.FdestName;
 
-            View.WorkingACDP.PODID = workingEntity.POR;
+            View.WorkingACDP.PORID = workingEntity.POR;
             View.WorkingACDP.PORCode = workingEntity.PORCode;
             View.WorkingACDP.PORText = workingEntity.PORName;
 

@@ -210,7 +210,7 @@ namespace PELNEVIK.SMS.Console.View.General
                 _CreditTermOld.CreditTermCode = _WorkingCreditTerm.CreditTermCode;
                 _CreditTermOld.Note = _WorkingCreditTerm.Note;
 
-                _WorkingCreditTerm.Duration = (byte)IsNull<Int32>(txtCreditTermDuration.Value, 0);
+                _WorkingCreditTerm.Duration = (byte)Math.Min(IsNull<Int32>(txtCreditTermDuration.Value, 0), byte.MaxValue);
                 _WorkingCreditTerm.CreditTermCode = _WorkingCreditTerm.Duration.ToString();
                 _WorkingCreditTerm.Note = txtCreditTermNote.Text.Trim();
             }

@@ -65,6 +65,9 @@ namespace PELNEVIK.SMS.Tests.Jobs.Finance
                 SaveNew(driver, "txtCreditTermDuration", "91", "txtCreditTermNote", "Fin term");
                 SaveNew(driver, "txtCreditTermDuration", "121", "txtCreditTermNote", "Fin term");
                 Assert.NotEmpty(driver.Error("txtCreditTermDuration"));
+                driver.Type("txtCreditTermDuration", "300");
+                driver.Click("Save");
+                Assert.NotEmpty(driver.Error("txtCreditTermDuration"));
                 driver.Type("txtCreditTermDuration", "45");
                 driver.Click("Save");
                 SaveNew(driver, "txtCreditTermDuration", "91");

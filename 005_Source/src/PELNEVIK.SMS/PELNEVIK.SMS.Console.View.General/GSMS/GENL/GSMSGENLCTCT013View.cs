@@ -1082,6 +1082,10 @@ namespace PELNEVIK.SMS.Console.View.General
                     if (this.ImportExcelClicked != null)
                         this.ImportExcelClicked(this);
                 }
+                else
+                {
+                    WorkingProcessHelper.Close();
+                }
             }
 
             #endregion // Tạo danh sách chứa dữ liệu đọc từ Excel.
@@ -1215,6 +1219,7 @@ namespace PELNEVIK.SMS.Console.View.General
             }
             if (!append)
                 this.list = new List<Contact>();
+            int startCount = this.list.Count;
 
             #endregion // Init
 
@@ -1434,6 +1439,7 @@ namespace PELNEVIK.SMS.Console.View.General
                 obj.IsAgent = Convert.ToByte(isAgent);
                 if (!isValid)
                 {
+                    this.list.RemoveRange(startCount, this.list.Count - startCount);
                     return null;
                 }
                 list.Add(obj);

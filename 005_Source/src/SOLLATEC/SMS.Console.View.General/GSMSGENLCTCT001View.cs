@@ -722,7 +722,8 @@ namespace PELNEVIK.SMS.Console.View.General
             {
                 view.Text = btnApprove.Text;
                 view.ShowDialog(this);
-                WorkingContact = view.WorkingContact;  
+                if (view.DialogResult == DialogResult.OK && view.WorkingContact != null)
+                    WorkingContact = view.WorkingContact;  
             }
         }
 

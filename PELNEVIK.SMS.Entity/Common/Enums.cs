@@ -114,7 +114,7 @@ namespace PELNEVIK.SMS.Entity.Common
         Sea = SeaFreight,
         SEA = SeaFreight,
         Seaway = SeaFreight,
-        Import,
+        Import = AirFreight + 1,
         Export,
         ByCase,
         MAWB,

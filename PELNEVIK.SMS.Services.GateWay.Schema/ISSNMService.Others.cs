@@ -235,6 +235,7 @@ namespace PELNEVIK.SMS.Services.GateWay.Schema
         [OperationContract] List<SupportTicketDetail> SupportTicketDetail_AutoLoad();
         [OperationContract] SupportTicketDetail SupportTicketDetail_ContinueCreate(SupportTicketDetail workingEntity);
         [OperationContract] SupportTicketDetail SupportTicketDetail_GetById(Guid id);
+        [OperationContract] void SupportTicketDetail_SoftDelete(List<Guid> objNeedDelete);
         [OperationContract] SupportTicketDetail SupportTicketDetail_Update(SupportTicketDetail workingEntity);
         [OperationContract] Dictionary<string, object> SupportTicket_Anwser(SupportTicket tmpTicket, SupportTicketDetail tmpAnswer);
         [OperationContract] string SupportTicket_GetListJoinSet(string ticketCode, string ticketName, byte? status, Guid quesID, DateTime? quesDateFrom, DateTime? quesDateTo, bool onlyMarkDelete);

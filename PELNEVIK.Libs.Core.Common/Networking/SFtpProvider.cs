@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using PELNEVIK.Libs.Entity;
 using Renci.SshNet;
@@ -17,7 +18,8 @@ namespace PELNEVIK.Libs.Core.Common.Networking
 
         /// <summary>
         /// Sets the server and the account. Without a private key the pass phrase is the password; the private key
-        /// is a key file path or the key text. The Chilkat unlock code is not used.
+        /// is a key file path or the key text. The Chilkat unlock code is not used. The server's host key must stand
+        /// in the user's ~/.ssh/known_hosts.
         /// </summary>
         public void SetupEnviroment(string host, int port, string userName, string passPhrase, string privateKey, string chilkatUnlockCode)
         {
@@ -31,6 +33,30 @@ namespace PELNEVIK.Libs.Core.Common.Networking
                 var keyFile = File.Exists(privateKey) ? new PrivateKeyFile(privateKey, passPhrase)
                     : new PrivateKeyFile(new MemoryStream(Encoding.ASCII.GetBytes(privateKey)), passPhrase);
                 _Client = new SftpClient(host, port, userName, keyFile);
+            }
+            string hostName = port == 22 ? host : "[" + host + "]:" + port;
+            _Client.HostKeyReceived += (sender, e) => e.CanTrust = IsKnownHost(hostName, e.HostKey);
+        }
+
+        /// <summary>
+        /// Whether the user's known_hosts file (OpenSSH, plain or hashed host names) holds this key for the host
+        /// </summary>
+        private static bool IsKnownHost(string hostName, byte[] hostKey)
+        {
+            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".ssh", "known_hosts");
+            string key = Convert.ToBase64String(hostKey);
+            return File.Exists(file) && File.ReadLines(file).Select(line => line.Split(' ')).Any(fields => fields.Length >= 3
+                && fields[2] == key && fields[0].Split(',').Any(name => name == hostName || IsHashOf(name, hostName)));
+        }
+
+        private static bool IsHashOf(string hashedName, string hostName)
+        {
+            string[] parts = hashedName.Split('|');
+            if (parts.Length != 4 || parts[1] != "1")
+                return false;
+            using (var hmac = new HMACSHA1(Convert.FromBase64String(parts[2])))
+            {
+                return Convert.ToBase64String(hmac.ComputeHash(Encoding.ASCII.GetBytes(hostName))) == parts[3];
             }
         }
 

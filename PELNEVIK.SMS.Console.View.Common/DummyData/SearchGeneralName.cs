@@ -5,7 +5,7 @@ namespace PELNEVIK.SMS.Console.View.Common.DummyData
     /// </summary>
     public enum SearchGeneralName
     {
-        TransportTypes,
+        Employee,
         Port
     }
 }

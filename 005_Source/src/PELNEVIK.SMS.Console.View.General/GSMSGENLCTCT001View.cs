@@ -676,7 +676,7 @@ namespace PELNEVIK.SMS.Console.View.General
 
         private void btnContactInitiatedby_Click(object sender, EventArgs e)
         {
-            using (var form = new DialogGeneralSearch(SearchGeneralName.TransportTypes) { Text = btnInitiatedby.Text })
+            using (var form = new DialogGeneralSearch(SearchGeneralName.Employee) { Text = btnInitiatedby.Text })
             {
                 form.ShowDialog(this);
                 if (form.ReturnObject != null)
@@ -690,7 +690,7 @@ namespace PELNEVIK.SMS.Console.View.General
 
         private void btnContactOnfollowingby_Click(object sender, EventArgs e)
         {
-            using(var form = new DialogGeneralSearch(SearchGeneralName.TransportTypes){Text = btnOnfollowingby.Text})
+            using(var form = new DialogGeneralSearch(SearchGeneralName.Employee){Text = btnOnfollowingby.Text})
             {
                 form.ShowDialog(this);
                 if(form.ReturnObject != null)

@@ -68,7 +68,7 @@ namespace PELNEVIK.SMS.Console.View.General
         public object ReturnObject { get; set; }
 
         /// <summary>
-        /// The table as the presenter names it (the transport people of a contact are employees).
+        /// The table as the presenter names it.
         /// </summary>
         public string FormName
         {

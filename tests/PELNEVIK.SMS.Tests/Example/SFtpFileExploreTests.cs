@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using PELNEVIK.Libs.Core.Common.Networking;
+using Renci.SshNet.Common;
 using Xunit;
 
 namespace PELNEVIK.SMS.Tests.Example
@@ -15,13 +16,15 @@ namespace PELNEVIK.SMS.Tests.Example
         }
 
         [Fact]
-        public void SFtpProvider_ListsCreatesUploadsDownloadsRenamesAndDeletes()
+        public void SFtpProvider_RefusesAnUnknownHostKey_ListsCreatesUploadsDownloadsRenamesAndDeletes()
         {
             string root = _Sshd.Folder + "/remote", local = Path.Combine(_Sshd.Folder, "local.txt");
             File.WriteAllText(local, "freight");
             using (var sftp = new SFtpProvider())
             {
                 sftp.SetupEnviroment("127.0.0.1", _Sshd.Port, System.Environment.UserName, null, _Sshd.KeyFile, null);
+                Assert.Throws<SshConnectionException>(() => sftp.CreateDirectory(root));
+                _Sshd.TrustHostKey();
                 sftp.CreateDirectory(root);
                 sftp.CreateDirectory(UnixPath.Combine(root, "in"));
                 sftp.UploadFileByName(root + "/a.txt", local);

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -9,6 +10,7 @@ namespace PELNEVIK.SMS.Tests.Example
 {
     /// <summary>
     /// A private sshd on a free loopback port: generated host key, the current user's key authorized, stopped on Dispose
+    /// (its host key taken out of ~/.ssh/known_hosts again)
     /// </summary>
     public sealed class SshdFixture : IDisposable
     {
@@ -17,6 +19,8 @@ namespace PELNEVIK.SMS.Tests.Example
         public string Folder { get; } = Path.Combine(Path.GetTempPath(), "sshd-" + Guid.NewGuid().ToString("N"));
         public int Port { get; }
         public string KeyFile { get { return Path.Combine(Folder, "user_key"); } }
+        private string KnownHosts { get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".ssh", "known_hosts"); } }
+        private string KnownHostLine { get { return "[127.0.0.1]:" + Port + " " + File.ReadAllText(Path.Combine(Folder, "host_key.pub")).Trim(); } }
 
         public SshdFixture()
         {
@@ -54,8 +58,17 @@ namespace PELNEVIK.SMS.Tests.Example
             }
         }
 
+        /// <summary>Adds the host key to the user's known_hosts, as ssh does when the user accepts it.</summary>
+        public void TrustHostKey()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(KnownHosts));
+            File.AppendAllText(KnownHosts, KnownHostLine + "\n");
+        }
+
         public void Dispose()
         {
+            if (File.Exists(KnownHosts))
+                File.WriteAllLines(KnownHosts, File.ReadAllLines(KnownHosts).Where(line => line != KnownHostLine));
             if (!_Sshd.HasExited)
                 _Sshd.Kill();
             _Sshd.WaitForExit();

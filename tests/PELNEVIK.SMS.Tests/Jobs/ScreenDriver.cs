@@ -30,6 +30,7 @@ namespace PELNEVIK.SMS.Tests.Jobs
             NotifyBoxHelper.MessageBoxShow = (owner, text, caption, buttons, icon) =>
             {
                 Messages.Add(text);
+                Buttons.Add(buttons);
                 return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
             };
             Form = new MainForm("PELNEVIK Logistics");
@@ -40,6 +41,9 @@ namespace PELNEVIK.SMS.Tests.Jobs
 
         /// <summary>The texts of the message boxes shown, in order.</summary>
         public List<string> Messages { get; } = new List<string>();
+
+        /// <summary>The buttons of the message boxes shown, in order.</summary>
+        public List<MessageBoxButtons> Buttons { get; } = new List<MessageBoxButtons>();
 
         public UserControlBase Screen
         {

@@ -27,6 +27,14 @@ namespace PELNEVIK.SMS.Tests.Others
             public byte? Access { get; set; }
         }
 
+        private class CompanyAccountView : ISSNMMAN_CompanyAccount
+        {
+            public CompanyUser WorkingAccount { get; set; }
+            public bool DataChanged { get; set; }
+            public string StatusChangeReason { get; set; }
+            public string LockedChangeReason { get; set; }
+        }
+
         private class AccountReportView : IGSMSDOCSRPRT017View
         {
             public byte? Direction { get; set; }
@@ -59,6 +67,20 @@ namespace PELNEVIK.SMS.Tests.Others
             Assert.Equal("Marine terms", loaded.GroupName);
             Assert.Equal(1, loaded.OnOff);
             Assert.Throws<PelnevikException>(() => presenter.LoadData(Guid.NewGuid()));
+        }
+
+        [Fact]
+        public void CompanyAccount_NewAccountIsCreated()
+        {
+            SmsHostFixture.SignIn();
+            CompanyAccountView view = new CompanyAccountView() { DataChanged = true, WorkingAccount = new CompanyUser()
+            {
+                UserCode = "ops.clerk", FullName = "Ops Clerk", Password = "Cargo2024x", AccountID = Guid.NewGuid(), UserType = 3, Status = 1, IsLocked = 1
+            } };
+
+            new SSNMMAN_CompanyAccountPresenter(view).SaveData();
+
+            Assert.NotEqual(Guid.Empty, view.WorkingAccount.ID);
         }
 
         [Fact]

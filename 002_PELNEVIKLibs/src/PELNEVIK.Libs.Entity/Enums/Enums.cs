@@ -36,7 +36,7 @@ namespace PELNEVIK.Libs.Entity.Enums
         Yes = 1,
         No = 2,
         Ok = 4,
-        OK = Yes,
+        OK = Ok,
         Cancel = 8,
         Error = 16,
         Detail = 32

@@ -41,6 +41,7 @@ namespace PELNEVIK.SMS.Tests.Jobs.Import
                 Assert.Equal(new[] { "IMPX01 Công ty Đà Nẵng 12 Trần Phú, Đà Nẵng X01", "IMPX02 Người Hà Nội Phố Huế, Hà Nội X02" },
                     driver.Rows<ContactRow>("grdContactList").Select(c => string.Join(" ", c.ContactCode, c.ContactName, c.Address, c.AccCode)).OrderBy(c => c));
                 Assert.Equal("This code already exists.", driver.Messages[0]);
+                Assert.Equal(MessageBoxButtons.OK, driver.Buttons[0]);
                 Assert.Equal("Saved successfully.", driver.Messages.Last());
             }
         }

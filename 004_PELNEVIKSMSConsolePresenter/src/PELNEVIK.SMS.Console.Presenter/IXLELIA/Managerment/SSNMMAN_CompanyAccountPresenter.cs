@@ -42,6 +42,10 @@ namespace PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment
                         result = svc.CompanyUser_Update(result, _View.StatusChangeReason,
                             _View.LockedChangeReason);
                     }
+                    else
+                    {
+                        result = svc.CompanyUser_CreateNew(result);
+                    }
 
                     returnEntity = JsonConvert.DeserializeObject<CompanyUser>(result);
                     this._View.WorkingAccount = returnEntity;

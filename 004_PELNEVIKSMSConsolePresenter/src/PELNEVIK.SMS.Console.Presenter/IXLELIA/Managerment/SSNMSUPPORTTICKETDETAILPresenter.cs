@@ -97,7 +97,7 @@ namespace PELNEVIK.SMS.Console.Presenter.IXLELIA.Managerment
             using (var channel = new ChannelManager<ISSNMService>())
             {
                 ISSNMService svc = channel.CreateGeneralChannel();
-                svc.SupportTicket_SoftDelete(new List<Guid>() { _View.WorkingTicketDetail.ID });
+                svc.SupportTicketDetail_SoftDelete(new List<Guid>() { _View.WorkingTicketDetail.ID });
             }
         }
 
